@@ -1,0 +1,342 @@
+using System.Collections.Generic;
+
+namespace SmartEdit
+{
+    public class ProjectFiles
+    {
+        #region MEMBER VARIABLES
+        private AppSettings Settings;
+        #endregion
+        #region PROPERTIES
+
+        public List<string> IgPhrases { get; set; }
+        public List<string> IgWords { get; set; }
+        public List<string> IgAdverbs { get; set; }
+        public List<string> IgMisused { get; set; }
+        public List<string> IgCliches { get; set; }
+        public List<string> IgRedundancies { get; set; }
+        public List<string> IgProperNouns { get; set; }
+        public List<string> IgAcronyms { get; set; }
+        public List<string> IgProfanity { get; set; }
+        public List<string> IgForeignWords { get; set; }
+        public List<string> IgTags { get; set; }
+        public List<string> IgSentenceStarts { get; set; }
+        public List<string> MonitoredWords { get; set; }
+
+        public List<string> TempAdverbs { get; set; }
+        public List<string> TempCliches { get; set; }
+        public List<string> TempRedundancies { get; set; }
+        public List<string> TempProfanity { get; set; }
+        public List<string> TempTags { get; set; }
+        public List<string> TempForeignWords { get; set; }
+        public List<DualValueObj> TempMisused { get; set; }
+
+        public List<string> Adverbs { get; set; }
+        public List<string> Cliches { get; set; }
+        public List<string> Tags { get; set; }
+        public List<string> ForeignWords { get; set; }
+        public List<string> Profanity { get; set; }
+        public List<string> Redundencies { get; set; }
+        public List<DualValueObj> HomonymsList { get; set; }
+        public List<string> IgnoredNames { get; set; }
+
+
+        #endregion
+        #region METHODS
+        /// <summary>
+        /// Removes each entry of FilterList from NewList. List.Remove drops only the first match
+        /// and is case-sensitive, so a stock list holding the same word twice keeps one copy.
+        /// </summary>
+        private void FilterList(List<string> FilterList, List<string> NewList)
+        {
+            foreach (string s in FilterList)
+            {
+                NewList.Remove(s);
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the Temp lists from the stock lists, then removes the writer's ignored entries
+        /// only for the categories whose list setting is on. The Temp lists are what a scan reads,
+        /// so Setup must have run first or the Temp lists are null.
+        /// </summary>
+        public void RebuildListsForScan(AppSettings settings)
+        {
+            // Each Temp list is refilled from its stock list before filtering, so ignores that
+            // were removed since the last scan reappear and the stock lists are never edited.
+            GLS.CopyLists(Adverbs, TempAdverbs);
+            GLS.CopyLists(Cliches, TempCliches);
+            GLS.CopyLists(Tags, TempTags);
+            GLS.CopyLists(Profanity, TempProfanity);
+            GLS.CopyLists(Redundencies, TempRedundancies);
+            GLS.CopyLists(ForeignWords, TempForeignWords);
+
+            //adverbs
+            if (settings.AdverbsList)
+                FilterList(IgAdverbs, TempAdverbs);
+            //cliches
+            if (settings.ClichesList)
+                FilterList(IgCliches, TempCliches);
+            //tags
+            if (settings.TagsList)
+                FilterList(IgTags, TempTags);
+            //profanity
+            if (settings.ProfanityList)
+                FilterList(IgProfanity, TempProfanity);
+            //redundancies
+            if (settings.RedundanciesList)
+                FilterList(IgRedundancies, TempRedundancies);
+            //foreign
+            if (settings.ForeignWordsList)
+                FilterList(IgForeignWords, TempForeignWords);
+
+            // Cleared and refilled from HomonymsList on every rebuild, so pairs dropped in an
+            // earlier scan come back if the writer un-ignores them.
+            TempMisused.Clear();
+            //misused words
+            TempMisused.AddRange(HomonymsList);
+            if (settings.MisusedList)
+            {
+                foreach (string sMisuse in IgMisused)
+                {
+                    // Walks backwards so RemoveAt does not shift items not yet visited; an ignored
+                    // word drops every pair in which it appears on either side.
+                    for (int x = TempMisused.Count - 1; x >= 0; x--)
+                    {
+                        DualValueObj h = TempMisused[x];
+
+                        if (h.Value1 == sMisuse || h.Value2 == sMisuse)
+                        {
+                            //skip the item
+                            TempMisused.RemoveAt(x);
+                            continue;
+                        }
+                    }
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Must run before LoadFiles or RebuildListsForScan: it keeps the settings that LoadFiles
+        /// reads folder paths from and creates every list, replacing any contents loaded before.
+        /// </summary>
+        public void Setup(AppSettings settings)
+        {
+            Settings = settings;
+            //the user ignored lists
+            IgPhrases = new List<string>();
+            IgWords = new List<string>();
+            IgAdverbs = new List<string>();
+            IgMisused = new List<string>();
+            IgCliches = new List<string>();
+            IgRedundancies = new List<string>();
+            IgProperNouns = new List<string>();
+            IgAcronyms = new List<string>();
+            IgProfanity = new List<string>();
+            IgForeignWords = new List<string>();
+            IgTags = new List<string>();
+            IgSentenceStarts = new List<string>();
+            MonitoredWords = new List<string>();
+
+            TempAdverbs = new List<string>();
+            TempCliches = new List<string>();
+            TempRedundancies = new List<string>();
+            TempProfanity = new List<string>();
+            TempTags = new List<string>();
+            TempForeignWords = new List<string>();
+            TempMisused = new List<DualValueObj>();
+            //app lists
+            Adverbs = new List<string>();
+            Cliches = new List<string>();
+            Tags = new List<string>();
+            ForeignWords = new List<string>();
+            Profanity = new List<string>();
+            Redundencies = new List<string>();
+            HomonymsList = new List<DualValueObj>();
+            IgnoredNames = new List<string>();
+        }
+        public void LoadFiles()
+        {
+            // Stock lists come from encrypted .sefl files in FilesFolder; the writer's lists come
+            // from plain text in WorkingFilesFolder, the only folder this class writes to.
+            GLS.ReadEncryptedFile(Adverbs, Settings.FilesFolder + "adverbs.sefl");
+            GLS.ReadEncryptedFile(Cliches, Settings.FilesFolder + "cliches.sefl");
+            GLS.ReadEncryptedFile(Tags, Settings.FilesFolder + "dialogtags.sefl");
+            GLS.ReadEncryptedFile(IgnoredNames, Settings.FilesFolder + "ignorenames.sefl");
+            GLS.ReadEncryptedFile(ForeignWords, Settings.FilesFolder + "foreign.sefl");
+            GLS.ReadEncryptedFile(Profanity, Settings.FilesFolder + "prof.sefl");
+            GLS.ReadEncryptedFile(Redundencies, Settings.FilesFolder + "red.sefl");
+            // Each line is split on " - " into the two sides of a DualValueObj pair.
+            GLS.ReadEncryptedDualParamsFile(HomonymsList, " - ", Settings.FilesFolder + "misspellings.sefl");
+
+            GLS.LoadFile(IgPhrases, Settings.WorkingFilesFolder + "ignoredphrases.txt");
+            GLS.LoadFile(IgWords, Settings.WorkingFilesFolder + "ignoredwords.txt");
+            GLS.LoadFile(IgAdverbs, Settings.WorkingFilesFolder + "ignoredadverbs.txt");
+            GLS.LoadFile(IgMisused, Settings.WorkingFilesFolder + "ignoredmisusedwords.txt");
+            GLS.LoadFile(IgCliches, Settings.WorkingFilesFolder + "ignoredcliches.txt");
+            GLS.LoadFile(IgRedundancies, Settings.WorkingFilesFolder + "ignoredredundancies.txt");
+            GLS.LoadFile(IgProperNouns, Settings.WorkingFilesFolder + "ignoredpropernouns.txt");
+            GLS.LoadFile(IgAcronyms, Settings.WorkingFilesFolder + "ignoredacronyms.txt");
+            GLS.LoadFile(IgProfanity, Settings.WorkingFilesFolder + "ignoredprofanity.txt");
+            GLS.LoadFile(IgForeignWords, Settings.WorkingFilesFolder + "ignoredforeignwords.txt");
+            GLS.LoadFile(IgTags, Settings.WorkingFilesFolder + "ignoreddialogtags.txt");
+            GLS.LoadFile(IgSentenceStarts, Settings.WorkingFilesFolder + "ignoredsentencestarters.txt");
+            GLS.LoadFile(MonitoredWords, Settings.WorkingFilesFolder + "monitoredwords.txt");
+
+            // Duplicates are removed only from the writer's lists; the stock lists are kept as
+            // read.
+            GLS.DeDupStringList(IgPhrases);
+            GLS.DeDupStringList(IgWords);
+            GLS.DeDupStringList(IgAdverbs);
+            GLS.DeDupStringList(IgMisused);
+            GLS.DeDupStringList(IgCliches);
+            GLS.DeDupStringList(IgRedundancies);
+            GLS.DeDupStringList(IgProperNouns);
+            GLS.DeDupStringList(IgAcronyms);
+            GLS.DeDupStringList(IgProfanity);
+            GLS.DeDupStringList(IgForeignWords);
+            GLS.DeDupStringList(IgTags);
+            GLS.DeDupStringList(IgSentenceStarts);
+            GLS.DeDupStringList(MonitoredWords);
+
+            // Runs after loading so matches against acronyms and proper nouns see the same case
+            // the scans use; an edit made through SaveList or AddToExclusionList does not pass
+            // through here again.
+            SetCaseForNecessaryLists();
+        }
+        public void SetCaseForNecessaryLists()
+        {
+            GLS.UpperCaseList(IgAcronyms);
+            GLS.UppercaseWords(IgProperNouns);
+        }
+        /// <summary>
+        /// Maps a scan type to its working file name; any other scan type gives an empty string,
+        /// which callers treat as "no list to save".
+        /// </summary>
+        public string GetFileForList(SE_SCANS Active)
+        {
+            string sCurFile = "";
+            if (Active == SE_SCANS.WORDS)
+                sCurFile = "ignoredwords.txt";
+            else if (Active == SE_SCANS.PHRASES)
+                sCurFile = "ignoredphrases.txt";
+            else if (Active == SE_SCANS.ADVERBS)
+                sCurFile = "ignoredadverbs.txt";
+            else if (Active == SE_SCANS.HOMONYM)
+                sCurFile = "ignoredmisusedwords.txt";
+            else if (Active == SE_SCANS.CLICHES)
+                sCurFile = "ignoredcliches.txt";
+            else if (Active == SE_SCANS.REDUNDENCIES)
+                sCurFile = "ignoredredundancies.txt";
+            else if (Active == SE_SCANS.PROPER_NOUNS)
+                sCurFile = "ignoredpropernouns.txt";
+            else if (Active == SE_SCANS.ACRONYMS)
+                sCurFile = "ignoredacronyms.txt";
+            else if (Active == SE_SCANS.PROFANITY)
+                sCurFile = "ignoredprofanity.txt";
+            else if (Active == SE_SCANS.FOREIGN)
+                sCurFile = "ignoredforeignwords.txt";
+            else if (Active == SE_SCANS.TAGS)
+                sCurFile = "ignoreddialogtags.txt";
+            else if (Active == SE_SCANS.SENTENCESTARTER)
+                sCurFile = "ignoredsentencestarters.txt";
+            else if (Active == SE_SCANS.MONITERED)
+                sCurFile = "monitoredwords.txt";
+            return sCurFile;
+        }
+
+
+        /// <summary>
+        /// Replaces the in-memory list for the scan type with the given one and writes it to disk.
+        /// A null list or a scan type with no file does nothing.
+        /// </summary>
+        public void SaveList(SE_SCANS Active, List<string> List)
+        {
+            if (List != null)
+            {
+                string sCurFile = GetFileForList(Active);
+
+                if (sCurFile.Length > 0)
+                {
+                    if (Active == SE_SCANS.WORDS)
+                        GLS.CopyLists(List, IgWords);
+                    else if (Active == SE_SCANS.PHRASES)
+                        GLS.CopyLists(List, IgPhrases);
+                    else if (Active == SE_SCANS.ADVERBS)
+                        GLS.CopyLists(List, IgAdverbs);
+                    else if (Active == SE_SCANS.HOMONYM)
+                        GLS.CopyLists(List, IgMisused);
+                    else if (Active == SE_SCANS.CLICHES)
+                        GLS.CopyLists(List, IgCliches);
+                    else if (Active == SE_SCANS.REDUNDENCIES)
+                        GLS.CopyLists(List, IgRedundancies);
+                    else if (Active == SE_SCANS.PROPER_NOUNS)
+                        GLS.CopyLists(List, IgProperNouns);
+                    else if (Active == SE_SCANS.ACRONYMS)
+                        GLS.CopyLists(List, IgAcronyms);
+                    else if (Active == SE_SCANS.PROFANITY)
+                        GLS.CopyLists(List, IgProfanity);
+                    else if (Active == SE_SCANS.FOREIGN)
+                        GLS.CopyLists(List, IgForeignWords);
+                    else if (Active == SE_SCANS.TAGS)
+                        GLS.CopyLists(List, IgTags);
+                    else if (Active == SE_SCANS.SENTENCESTARTER)
+                        GLS.CopyLists(List, IgSentenceStarts);
+                    else if (Active == SE_SCANS.MONITERED)
+                        GLS.CopyLists(List, MonitoredWords);
+
+                    GLS.WriteFile(List, Settings.WorkingFilesFolder + sCurFile);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds one value to the matching writer list and rewrites that file right away. A value
+        /// already present leaves both the list and the file untouched; the check is an exact,
+        /// case-sensitive match.
+        /// </summary>
+        public void AddToExclusionList(string value, SE_SCANS listType)
+        {
+            string sCurFile = GetFileForList(listType);
+            if (sCurFile.Length > 0)
+            {
+                List<string> List = null;
+
+                if (listType == SE_SCANS.WORDS)
+                    List = IgWords;
+                else if (listType == SE_SCANS.PHRASES)
+                    List = IgPhrases;
+                else if (listType == SE_SCANS.ADVERBS)
+                    List = IgAdverbs;
+                else if (listType == SE_SCANS.HOMONYM)
+                    List = IgMisused;
+                else if (listType == SE_SCANS.CLICHES)
+                    List = IgCliches;
+                else if (listType == SE_SCANS.REDUNDENCIES)
+                    List = IgRedundancies;
+                else if (listType == SE_SCANS.PROPER_NOUNS)
+                    List = IgProperNouns;
+                else if (listType == SE_SCANS.ACRONYMS)
+                    List = IgAcronyms;
+                else if (listType == SE_SCANS.PROFANITY)
+                    List = IgProfanity;
+                else if (listType == SE_SCANS.FOREIGN)
+                    List = IgForeignWords;
+                else if (listType == SE_SCANS.TAGS)
+                    List = IgTags;
+                else if (listType == SE_SCANS.SENTENCESTARTER)
+                    List = IgSentenceStarts;
+                else if (listType == SE_SCANS.MONITERED)
+                    List = MonitoredWords;
+
+                if (List != null && List.IndexOf(value) == -1)
+                {
+                    List.Add(value);
+                    GLS.WriteFile(List, Settings.WorkingFilesFolder + sCurFile);
+                }
+            }
+        }
+        #endregion
+    }
+}

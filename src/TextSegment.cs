@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Office.Interop.Word;
+using System.Text;
+
+namespace SmartEdit
+{
+    public class TextSegment
+    {
+        public Paragraph Paragraph { get; set; }
+        public List<string> SentenceFragments { get; set; }
+        //========================================================================================
+        public TextSegment(Paragraph paragraph)
+        {
+            Paragraph = paragraph;
+            SentenceFragments = new List<string>();
+        }
+        //========================================================================================
+        public bool Contains(string s, bool bCaseSensitive = false)
+        {
+            // Padding both the search term and each fragment with spaces means "the" matches " the
+            // " but not inside "other", and still matches at the fragment's start or end.
+            s = " " + s.Trim() + " "; // add spaces to match only words
+            if(!bCaseSensitive)
+                s = s.ToLower();
+
+            foreach (string sf in SentenceFragments)
+            {
+                var p = " " + sf + " ";
+                if (!bCaseSensitive)
+                    p = p.ToLower();
+
+                if (p.IndexOf(s, StringComparison.Ordinal) != -1)
+                {
+                    return true;
+                }
+            }
+
+
+            return false;
+        }
+
+        //================================================================================================
+        public bool Contains(string s, DataList List, bool bCaseSensitive = false, string sSecondValue = "")
+        {
+            // Keep the untrimmed, original-case term to record in the list, since s is padded and
+            // lowered below.
+            var t = s;
+
+            s = " " + s.Trim() + " "; // add spaces to match only words
+            if(!bCaseSensitive)
+                s = s.ToLower();
+
+            foreach (var sf in SentenceFragments)
+            {
+                var p = " " + sf + " ";
+                if (!bCaseSensitive)
+                    p = p.ToLower();
+
+                // Every matching fragment adds its own entry, so a term found in three fragments
+                // is recorded three times.
+                if (p.IndexOf(s, StringComparison.Ordinal) != -1)
+                {
+                    List.Add(Paragraph, t, 1,GLS.WordCount(t),sf,sSecondValue);
+                }
+            }
+
+
+            // Results go only into List; the return value is always false.
+            return false;
+        }
+
+        //===========================================================================================
+        public void BreakDownProse(string sText)
+        {
+            // converts prose into a delimited collection of sentence fragmenets
+
+            char prev = ' ';
+            bool bBreakFound = false;
+            bool bLastCharEncountered = false;
+            bool bHandleLastChar = false;
+            sText = sText.Trim();
+            var data = new StringBuilder(sText);
+            // Line feeds become carriage returns so that '\r' is the single break marker checked
+            // below.
+            data = data.Replace('\n', '\r');
+            // len comes from the trimmed text; data keeps the same length because only single
+            // characters are replaced.
+            int len = sText.Length;
+            int nFirst = 0;
+
+            for (int i = 0; i < len; i++)
+            {
+                var sr = sText[i];
+
+                if (GLS.CharIsWordBreak(sr))
+                {
+                    // Em and en dashes always end a fragment.
+                    if (sr == '\u2014' || sr == '\u2013')
+                    {
+                        data[i] = '\r';
+
+                    }
+                    else if (GLS.IsSpace(prev))
+                    {
+                        // After a whitespace character, any break character ends a fragment unless
+                        // both are ordinary spaces, so a single space between words does not
+                        // split.
+                        if (prev != ' ' || sr != ' ')
+                        {
+                            data[i] = '\r';
+
+
+                        }
+                    }
+                    else if (i < len-1)
+                    {
+                        var sr2 = data[i + 1];
+
+                        // A break followed by another break, such as a comma then a space, splits
+                        // here; two plain spaces in a row do not.
+                        if (GLS.CharIsWordBreak(sr2) && (sr2 != ' ' || sr != ' '))
+                        {
+                            data[i] = '\r';
+
+
+                        }
+                    }
+                    else if(i+1 == len)
+                    {
+                        bLastCharEncountered = true;
+                    }
+                }
+                else
+                {
+                    if(bBreakFound && i+1 == len)
+                    {
+                        bLastCharEncountered = true;
+                        bHandleLastChar = true;
+                    }
+                }
+
+                prev = sr;
+
+                // The fragment runs from the last break to here; because nFirst is set to i, the
+                // next fragment starts with the '\r', which Trim removes.
+                if (data[i] == '\r' || bLastCharEncountered)
+                {
+                    string s;
+                    if (bLastCharEncountered && bHandleLastChar != false)
+                    {
+                        // When the text ends on a non-break character after an earlier split, the
+                        // tail is taken through the end of the text so the last character is kept.
+                        s = data.ToString(nFirst, len - nFirst).Trim();
+                    }
+                    else
+                    {
+                        s = data.ToString(nFirst, i - nFirst).Trim();
+                    }
+
+
+                    if (s.Length > 0)
+                    {
+                        SentenceFragments.Add(s);
+                        bBreakFound = true;
+                    }
+
+                    nFirst = i;
+                }
+
+
+            }
+
+            // Text with no break at all becomes a single fragment; empty or all-whitespace input
+            // adds nothing.
+            if (!bBreakFound && sText.Length > 0)
+            {
+                SentenceFragments.Add(sText);
+            }
+        }
+    }
+}
