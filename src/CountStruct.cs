@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Word = Microsoft.Office.Interop.Word;
+using Core.Engine;
 
 namespace SmartEdit
 {
     public class ParagraphInfo
     {
-        public Word.Paragraph Paragraph
+        public ISmartParagraph Paragraph
         {
             get;
             set;
@@ -17,7 +17,13 @@ namespace SmartEdit
             set;
         }
 
-        public ParagraphInfo(Word.Paragraph paragraph, string fragment)
+        /// <summary>The fragment as RTF, for the results pane and the reports.</summary>
+        public string DisplayFragment { get { return Rtf.FromText(Fragment); } }
+        public string ReportDisplayFragment { get { return DisplayFragment; } }
+        public int ParentId { get; set; }
+        public int Position { get { return Paragraph.Position; } }
+
+        public ParagraphInfo(ISmartParagraph paragraph, string fragment)
         {
             Paragraph = paragraph;
             Fragment = fragment;
@@ -36,9 +42,10 @@ namespace SmartEdit
         public int Words { get; set; }
         public List<ParagraphInfo> ParagraphList = new List<ParagraphInfo>(); //more than one page could have the same issue
         public object MiscValue = null;
-        public Word.Paragraph Paragraph { get; set; } //the LAST paragraph that has this word
+        public ISmartParagraph Paragraph { get; set; } //the LAST paragraph that has this word
 
         public string JoinedWords { get { return Word1 + " / " + Word2; } }
+        public string DisplayCount { get { return Count.ToString(); } }
 
         public string PunctuationFlag
         {
@@ -51,7 +58,7 @@ namespace SmartEdit
             }
         }
 
-        public CountStruct(Word.Paragraph paragraph, string s, int nCount, int nWords = 1, string sFragment = "", string sSecondvalue = "")
+        public CountStruct(ISmartParagraph paragraph, string s, int nCount, int nWords = 1, string sFragment = "", string sSecondvalue = "")
         {
             Count = nCount;
             Words = nWords;
@@ -61,7 +68,7 @@ namespace SmartEdit
             Paragraph = paragraph;
         }
 
-        public void AddParagraphInfo(string sFragment, Word.Paragraph paragraph)
+        public void AddParagraphInfo(string sFragment, ISmartParagraph paragraph)
         {
             ParagraphList.Add(new ParagraphInfo(paragraph, sFragment));
         }
@@ -128,7 +135,7 @@ namespace SmartEdit
             }
         }
 
-        public CountStruct Add(Word.Paragraph paragraph, string s, int nCount, int nWords = 1, string sFragment = "", string sSecondValue = "")
+        public CountStruct Add(ISmartParagraph paragraph, string s, int nCount, int nWords = 1, string sFragment = "", string sSecondValue = "")
         {
             CountStruct curStruct = new CountStruct(paragraph, s, nCount, nWords, sFragment, sSecondValue);
             CSList.Add(curStruct);

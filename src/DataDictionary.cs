@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Office.Interop.Word;
+using Core.Engine;
 
 namespace SmartEdit
 {
@@ -13,7 +13,7 @@ namespace SmartEdit
     {
         private Dictionary<string, CountStruct> DictList = new Dictionary<string, CountStruct>();
 
-        public CountStruct Add(Paragraph paragraph, string s, int nCount, int nWords = 1, string sFragment = "")
+        public CountStruct Add(ISmartParagraph paragraph, string s, int nCount, int nWords = 1, string sFragment = "")
         {
             CountStruct countStruct = new CountStruct(paragraph, s, nCount, nWords, sFragment, "");
             // Dictionary.Add throws on a key that is already present, so callers must check

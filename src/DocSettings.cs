@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Core.Engine;
 
 namespace SmartEdit
 {
@@ -23,6 +24,7 @@ namespace SmartEdit
         public List<TextSegment> DialogList = new List<TextSegment>();
         public List<TextSegment> ProseSegments = new List<TextSegment>();
         public List<TextSegment> AllSegments = new List<TextSegment>();
+        public List<TextSegment> TextSegments { get { return AllSegments; } }
         public List<string> Accronyms = new List<string>();
         public List<string> ProperNouns = new List<string>();
         public bool AssumeSmartQuotes { get; set; }
@@ -70,12 +72,12 @@ namespace SmartEdit
             return (SmartQuotesOpenCount > this.StraightQuotesCount);
         }
 
-        public void BreakDownParagraphs(Microsoft.Office.Interop.Word.Paragraphs paragraphs)
+        public void BreakDownWordParagraphs(Microsoft.Office.Interop.Word.Paragraphs paragraphs, string text)
         {
             Paragraphs = paragraphs;
-            // The style is decided once for the whole collection, so a document mixing both styles
-            // is split using only the winning pair of characters.
-            AssumeSmartQuotes = SmartQuotes(Paragraphs.ToString());
+            // The style is decided once from the whole document's text, so a document mixing both
+            // styles is split using only the winning pair of characters.
+            AssumeSmartQuotes = SmartQuotes(text);
             try
             {
                 char cQuote = '”';
@@ -91,9 +93,12 @@ namespace SmartEdit
                 TextSegment singleParagraph = null;
                 TextSegment rightParagraph = null;
                 int iQuote, startPos;
-                foreach (Microsoft.Office.Interop.Word.Paragraph p in Paragraphs)
+                int position = 0;
+                foreach (Microsoft.Office.Interop.Word.Paragraph wp in Paragraphs)
                 {
-                    oText = p.Range.Text;
+                    // Both segments of a paragraph share one WordParagraph.
+                    var p = new WordParagraph(wp, ++position);
+                    oText = p.Text;
                     if (oText.Contains(oQuote))
                     {
 
@@ -165,7 +170,7 @@ namespace SmartEdit
             }
         }
 
-        public void ExtractNames()
+        public void ExtractNames(List<SmartEditScans> types)
         {
             // Only a closing quote can sit just before a mid-sentence name, so only the closing
             // character is tested here.
@@ -343,14 +348,14 @@ namespace SmartEdit
                                                 {
                                                     // Proper nouns and acronyms are each kept once;
                                                     // duplicates are skipped.
-                                                    if (!ProperNouns.Contains(nextWord) && Settings.ScanProperNouns)
+                                                    if (!ProperNouns.Contains(nextWord) && types.Contains(SmartEditScans.ProperNouns))
                                                     {
 
                                                         ProperNouns.Add(nextWord);
                                                         declaredNames.Add(nextWord + " - ");
                                                     }
                                                 }
-                                                else if (Settings.ScanAcronyms)
+                                                else if (types.Contains(SmartEditScans.Acronyms))
                                                 {
                                                     // We're checking for accronyms, and this string qualifies
                                                     if (nextWord.Length > 1)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Core.Common;
+using Core.Engine;
 
 namespace SmartEdit
    {
@@ -84,15 +86,19 @@ namespace SmartEdit
          PunctuationValidator = punctuationValidator;
          }
 
-      public void RunScans(ScanStatus status)
+      /// <summary>
+      /// Runs the checks asked for, on the text that the ribbon's "Run checks against" toggles
+      /// chose (Config).
+      /// </summary>
+      public void RunScans(ScanStatus status, List<SmartEditScans> types)
          {
          try
             {
             Status = status;
             List<TextSegment> FocusFragments = null;
-            if (Settings.ScanDialog && !Settings.ScanProse)
+            if (Config.IncludeDialog && !Config.IncludeProse)
                FocusFragments = DocSettings.DialogList;
-            else if (Settings.ScanProse && !Settings.ScanDialog)
+            else if (Config.IncludeProse && !Config.IncludeDialog)
                FocusFragments = DocSettings.ProseSegments;
             else
                FocusFragments = DocSettings.AllSegments;
@@ -100,53 +106,56 @@ namespace SmartEdit
             ProjectFiles.RebuildListsForScan(Settings);
 
             Status.Stop = false;
-            if (Settings.ScanAdverbs)
+            if (types.Contains(SmartEditScans.AdverbsOnly))
                DoAdverbCheck(ref FocusFragments);
 
-            if (!Status.Stop && Settings.ScanPhrases)
+            if (!Status.Stop && types.Contains(SmartEditScans.PhraseOnly))
                { DoPhraseCounterScan(ref FocusFragments); DedupPhrases(); }
 
-            if (!Status.Stop && Settings.ScanWords)
+            if (!Status.Stop && types.Contains(SmartEditScans.WordOnly))
                DoWordFrequencyChecker(ref FocusFragments);
 
-            if (!Status.Stop && Settings.ScanConfusedWords)
+            if (!Status.Stop && types.Contains(SmartEditScans.Misused))
                DoHomonymChecker(ref FocusFragments);
 
-            if (!Status.Stop && Settings.ScanMonitored)
+            if (!Status.Stop && types.Contains(SmartEditScans.UserMonitored))
                DoMonitoredWordCheck(ref FocusFragments);
 
-            if (!Status.Stop && Settings.ScanForeignWords)
+            if (!Status.Stop && types.Contains(SmartEditScans.Foreign))
                DoForeignWordChecker(ref FocusFragments);
 
-            if (!Status.Stop && Settings.ScanProfanity)
+            if (!Status.Stop && types.Contains(SmartEditScans.Profanity))
                DoProfanityChecker(ref FocusFragments);
 
             if (!Status.Stop)
                {
-               if (Settings.ScanSentenceLength || Settings.ScanSentenceStart)
+               if (types.Contains(SmartEditScans.SentenceLength) || types.Contains(SmartEditScans.SentenceStart))
                   DoSentenceLengthCheck(ref DocSettings.Paragraphs);
                }
 
-            if (!Status.Stop && Settings.ScanCliches)
+            if (!Status.Stop && types.Contains(SmartEditScans.Cliches))
                DoClicheCheck(ref FocusFragments);
 
-            if (!Status.Stop && Settings.ScanTags)
+            if (!Status.Stop && types.Contains(SmartEditScans.DialogueTags))
                DoDialogTagScan(ref DocSettings.ProseSegments);
 
-            if (!Status.Stop && Settings.ScanSentenceStart)
+            if (!Status.Stop && types.Contains(SmartEditScans.SentenceStart))
                {
                DoSentenceStartCheck();
-               if (!Settings.ScanSentenceLength)
+               if (!types.Contains(SmartEditScans.SentenceLength))
+                  {
                   Sentences.Clear();
+                  SentenceLengths.Clear();
+                  }
                }
 
-            if (!Status.Stop && Settings.ScanProperNouns)
+            if (!Status.Stop && types.Contains(SmartEditScans.ProperNouns))
                DoProperNounsCheck(ref FocusFragments);
 
-            if (!Status.Stop && Settings.ScanAcronyms)
+            if (!Status.Stop && types.Contains(SmartEditScans.Acronyms))
                DoAcronymsCheck(ref FocusFragments);
 
-            if (!Status.Stop && Settings.ScanRedundencies)
+            if (!Status.Stop && types.Contains(SmartEditScans.Redundancies))
                DoRedundenciesCheck(ref FocusFragments);
 
             CopyDictionaries();
@@ -302,11 +311,13 @@ namespace SmartEdit
          try
             {
             string str;
-            foreach (Microsoft.Office.Interop.Word.Paragraph p in Paragraphs)
+            int position = 0;
+            foreach (Microsoft.Office.Interop.Word.Paragraph wp in Paragraphs)
                {
                if (Status.Stop == true) break;
 
-               str = p.Range.Text;
+               var p = new WordParagraph(wp, ++position);
+               str = p.Text;
 
                string sSentence = "";
                int nStringLength = str.Length;
@@ -354,7 +365,10 @@ namespace SmartEdit
                   sentence = Sentences[i];
                   SLO = GetSentenceLengthObject(sentence.WordCount);
                   if (SLO != null)
+                     {
                      SLO.Increment();
+                     SLO.Sentences.Add(sentence);
+                     }
                   }
 
                SortSentenceLengthObjects();
@@ -541,7 +555,7 @@ namespace SmartEdit
 
          }
 
-      private void DoFragmentWordFrequencyChecker(string Sentence, Microsoft.Office.Interop.Word.Paragraph paragraph)
+      private void DoFragmentWordFrequencyChecker(string Sentence, ISmartParagraph paragraph)
          {
          string sWord;
          string sSentence = Sentence;
@@ -697,7 +711,7 @@ namespace SmartEdit
             }
          }
 
-      void DoFragmentCount(string sFragment, Microsoft.Office.Interop.Word.Paragraph paragraph, ref DataDictionary dictionary, 
+      void DoFragmentCount(string sFragment, ISmartParagraph paragraph, ref DataDictionary dictionary, 
          List<string> lookupList, bool bCaseSensitive)
          {
          string word;
@@ -775,7 +789,7 @@ namespace SmartEdit
             }
          }
 
-      void BreakDownFragmentIntoPhrases(string sSentence, Microsoft.Office.Interop.Word.Paragraph paragraph,
+      void BreakDownFragmentIntoPhrases(string sSentence, ISmartParagraph paragraph,
          bool bRecursive, string sCompleteFragment)
          {
          if (sSentence.Length > 0)
@@ -809,7 +823,7 @@ namespace SmartEdit
             }
          }
 
-      private void UpdatePhraseList(string sPhrase, int nWordCount, string sFragment, Microsoft.Office.Interop.Word.Paragraph paragraph)
+      private void UpdatePhraseList(string sPhrase, int nWordCount, string sFragment, ISmartParagraph paragraph)
          {
          CountStruct counterItem = PhraseCounter.GetItem(sPhrase);
          if (counterItem != null)
@@ -846,12 +860,39 @@ namespace SmartEdit
             AcronymsList.Count() > 0 ||
             ForeignWordCounter.Count() > 0 ||
             ProfanityCounter.Count() > 0 ||
-            SentenceStarterCounterList.Count() > 0)
+            SentenceStarterCounterList.Count() > 0 ||
+            TagCounterList.Count() > 0 ||
+            SentenceLengths.Count > 0)
             return true;
 
          return false;
          }
       
+
+      /// <summary>
+      /// The results list of a check; Punctuation and SentenceLength keep theirs elsewhere and
+      /// give null.
+      /// </summary>
+      public DataList GetDataList(SmartEditScans type)
+         {
+         switch (type)
+            {
+            case SmartEditScans.WordOnly: return WordCounterList;
+            case SmartEditScans.PhraseOnly: return PhraseCounterList;
+            case SmartEditScans.AdverbsOnly: return AdverbCounterList;
+            case SmartEditScans.UserMonitored: return MonitoredWordCounter;
+            case SmartEditScans.Redundancies: return RedundenciesCounter;
+            case SmartEditScans.Misused: return HomonymCounter;
+            case SmartEditScans.Cliches: return ClicheCounter;
+            case SmartEditScans.DialogueTags: return TagCounterList;
+            case SmartEditScans.ProperNouns: return ProperNounsList;
+            case SmartEditScans.Acronyms: return AcronymsList;
+            case SmartEditScans.Profanity: return ProfanityCounter;
+            case SmartEditScans.Foreign: return ForeignWordCounter;
+            case SmartEditScans.SentenceStart: return SentenceStarterCounterList;
+            }
+         return null;
+         }
 
       public void FlushFromResults(CountStruct value, ref List<CountStruct> list)
          {

@@ -9,7 +9,8 @@ namespace SmartEdit
         ADDIN_CREATIVE,
         ADDIN_CREATIVE_PLUS,
         ADDIN_PRO,
-        ADDIN_ENTERPRISE
+        ADDIN_ENTERPRISE,
+        ADDIN_EDIT_PLUS
     }
 
     public enum SETaskPanes
@@ -94,7 +95,11 @@ namespace SmartEdit
         PROPER_NOUNS,
         ACRONYMS,
         REDUNDENCIES,
-        GRAPH
+        GRAPH,
+        SENTENCELENGTH = SENTENCES,
+        FOREIGNWORDS = FOREIGN,
+        CONFUSED = HOMONYM,
+        MONITORED = MONITERED
     }
 
     /// <summary>

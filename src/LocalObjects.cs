@@ -16,6 +16,7 @@ namespace SmartEdit
         public DocSettings DocumentSettings { get; set; }
         public DocumentScanner DocScanner { get; set; }
         public PunctuationValidator PuncValidator { get; set; }
+        public string DocumentName { get; set; }
 
         public LocalObjects()
         {

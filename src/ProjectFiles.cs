@@ -1,11 +1,12 @@
 using System.Collections.Generic;
+using Core.Engine;
 
 namespace SmartEdit
 {
     public class ProjectFiles
     {
         #region MEMBER VARIABLES
-        private AppSettings Settings;
+        private EngineSettings Settings;
         #endregion
         #region PROPERTIES
 
@@ -121,7 +122,7 @@ namespace SmartEdit
         /// Must run before LoadFiles or RebuildListsForScan: it keeps the settings that LoadFiles
         /// reads folder paths from and creates every list, replacing any contents loaded before.
         /// </summary>
-        public void Setup(AppSettings settings)
+        public void Setup(EngineSettings settings)
         {
             Settings = settings;
             //the user ignored lists
@@ -156,18 +157,23 @@ namespace SmartEdit
             HomonymsList = new List<DualValueObj>();
             IgnoredNames = new List<string>();
         }
-        public void LoadFiles()
+        /// <summary>
+        /// Returns false when a stock list could not be read.
+        /// </summary>
+        public bool LoadFiles(bool scanning)
         {
             // Stock lists come from encrypted .sefl files in FilesFolder; the writer's lists come
             // from plain text in WorkingFilesFolder, the only folder this class writes to.
-            GLS.ReadEncryptedFile(Adverbs, Settings.FilesFolder + "adverbs.sefl");
-            GLS.ReadEncryptedFile(Cliches, Settings.FilesFolder + "cliches.sefl");
-            GLS.ReadEncryptedFile(Tags, Settings.FilesFolder + "dialogtags.sefl");
-            GLS.ReadEncryptedFile(IgnoredNames, Settings.FilesFolder + "ignorenames.sefl");
-            GLS.ReadEncryptedFile(ForeignWords, Settings.FilesFolder + "foreign.sefl");
-            GLS.ReadEncryptedFile(Profanity, Settings.FilesFolder + "prof.sefl");
-            GLS.ReadEncryptedFile(Redundencies, Settings.FilesFolder + "red.sefl");
-            // Each line is split on " - " into the two sides of a DualValueObj pair.
+            bool loaded = GLS.ReadEncryptedFile(Adverbs, Settings.FilesFolder + "adverbs.sefl");
+            loaded &= GLS.ReadEncryptedFile(Cliches, Settings.FilesFolder + "cliches.sefl");
+            loaded &= GLS.ReadEncryptedFile(Tags, Settings.FilesFolder + "dialogtags.sefl");
+            loaded &= GLS.ReadEncryptedFile(IgnoredNames, Settings.FilesFolder + "ignorenames.sefl");
+            loaded &= GLS.ReadEncryptedFile(ForeignWords, Settings.FilesFolder + "foreign.sefl");
+            loaded &= GLS.ReadEncryptedFile(Profanity, Settings.FilesFolder + "prof.sefl");
+            loaded &= GLS.ReadEncryptedFile(Redundencies, Settings.FilesFolder + "red.sefl");
+            // Each line is split on " - " into the two sides of a DualValueObj pair. The reader
+            // does not report a missing file, so that is checked first.
+            loaded &= System.IO.File.Exists(Settings.FilesFolder + "misspellings.sefl");
             GLS.ReadEncryptedDualParamsFile(HomonymsList, " - ", Settings.FilesFolder + "misspellings.sefl");
 
             GLS.LoadFile(IgPhrases, Settings.WorkingFilesFolder + "ignoredphrases.txt");
@@ -204,6 +210,7 @@ namespace SmartEdit
             // the scans use; an edit made through SaveList or AddToExclusionList does not pass
             // through here again.
             SetCaseForNecessaryLists();
+            return loaded;
         }
         public void SetCaseForNecessaryLists()
         {

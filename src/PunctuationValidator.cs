@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Word = Microsoft.Office.Interop.Word;
+using Core.Engine;
 
 namespace SmartEdit
 {
@@ -26,6 +26,18 @@ namespace SmartEdit
         /// results.
         /// </summary>
         public List<PunctuationObj> ResultsList { get { return PunctuationList.Where(a => a.Type == ActiveType).ToList(); } }
+        /// <summary>
+        /// One entry for each kind of finding that has results, in the order of DOC_PROPERTIES;
+        /// built anew on every read, like ResultsList.
+        /// </summary>
+        public List<PunctuationType> PunctuationResultsList
+        {
+            get
+            {
+                return Enum.GetValues(typeof(DOC_PROPERTIES)).Cast<DOC_PROPERTIES>()
+                    .Where(t => GetCountForType(t) > 0).Select(t => new PunctuationType(t, PunctuationList)).ToList();
+            }
+        }
         #endregion
         #region METHODS
 
@@ -81,11 +93,11 @@ namespace SmartEdit
         /// Splits the paragraph text into sentences and flags each sentence at most once for this
         /// type, even if it holds several needles.
         /// </summary>
-        private void ScanParagraphForValue(Word.Paragraph para, string[] needles, DOC_PROPERTIES type)
+        private void ScanParagraphForValue(ISmartParagraph para, string[] needles, DOC_PROPERTIES type)
         {
             int startPos = 0;
             string fullSentence = "";
-            string sentence = para.Range.Text;
+            string sentence = para.Text;
 
             try
             {
@@ -118,11 +130,15 @@ namespace SmartEdit
             catch { }
         }
 
-        public void ScanForPunctuationIssues(Word.Paragraphs paragraphs, ScanStatus status)
+        /// <summary>
+        /// Scans each paragraph of the segments once; a paragraph with dialogue has two segments.
+        /// </summary>
+        public void ScanForPunctuationIssues(List<TextSegment> segments, ScanStatus status)
         {
             try
             {
                 Status = status;
+                var paragraphs = segments.Select(s => s.Paragraph).Distinct().ToList();
                 // Increments the shared scan counter before the update, so each scan that runs
                 // gets the next number.
                 Status.Update(SE_SCANS.PUNCTUATION, paragraphs.Count, 1, ++Status.CurrentScan);
@@ -131,7 +147,7 @@ namespace SmartEdit
 
                 // Each enabled check scans the whole paragraph again, so one sentence can appear
                 // in several categories.
-                foreach (Word.Paragraph para in paragraphs)
+                foreach (ISmartParagraph para in paragraphs)
                 {
                     if (Status.Stop) { break; }
 

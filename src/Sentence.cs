@@ -1,8 +1,8 @@
-using Microsoft.Office.Interop.Word;
+using Core.Engine;
 
 namespace SmartEdit
 {
-    public class Sentence
+    public class Sentence : SentenceStart
     {
         public string TheSentence { get; set; }
         public string SentenceStart5 { get; set; }
@@ -11,7 +11,10 @@ namespace SmartEdit
         public string SentenceStart2 { get; set; }
         public string SentenceStart1 { get; set; }
         public int WordCount { get; set; }
-        public Paragraph Paragraph { get; set; }
+        public ISmartParagraph Paragraph { get; set; }
+        public int ParentId { get; set; }
+        public string SentenceAsRTF { get { return Rtf.FromText(TheSentence); } }
+        public string DisplayFragmentLen { get { return SentenceAsRTF; } }
         //================================================================================
         public Sentence(string sSentence)
         {

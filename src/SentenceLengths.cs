@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace SmartEdit
 {
     /// <summary>
@@ -8,6 +10,7 @@ namespace SmartEdit
     {
         public int WordCount { get; set; }
         public int Count { get; set; }
+        public List<Sentence> Sentences { get; } = new List<Sentence>();
         //==========================================================
         public SentenceLengths(int nWordCount, int nCount)
         {

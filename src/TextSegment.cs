@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Office.Interop.Word;
+using Core.Engine;
 using System.Text;
 
 namespace SmartEdit
 {
     public class TextSegment
     {
-        public Paragraph Paragraph { get; set; }
+        public ISmartParagraph Paragraph { get; set; }
         public List<string> SentenceFragments { get; set; }
         //========================================================================================
-        public TextSegment(Paragraph paragraph)
+        public TextSegment(ISmartParagraph paragraph)
         {
             Paragraph = paragraph;
             SentenceFragments = new List<string>();
@@ -57,11 +57,15 @@ namespace SmartEdit
                 if (!bCaseSensitive)
                     p = p.ToLower();
 
-                // Every matching fragment adds its own entry, so a term found in three fragments
-                // is recorded three times.
+                // Each term (with its second value) has one entry, counting every matching
+                // fragment and listing each as an occurrence.
                 if (p.IndexOf(s, StringComparison.Ordinal) != -1)
                 {
-                    List.Add(Paragraph, t, 1,GLS.WordCount(t),sf,sSecondValue);
+                    CountStruct item = List.CSList.Find(c => c.Word1 == t && c.Word2 == sSecondValue);
+                    if (item == null)
+                        item = List.Add(Paragraph, t, 0, GLS.WordCount(t), sf, sSecondValue);
+                    item.Count++;
+                    item.AddParagraphInfo(sf, Paragraph);
                 }
             }
 

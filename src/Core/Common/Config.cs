@@ -1,0 +1,20 @@
+namespace Core.Common
+{
+    public enum AppType
+    {
+        Word
+    }
+
+    /// <summary>
+    /// What the current run works on: the host application, and which text the ribbon's "Run
+    /// checks against" toggles let the scan read.
+    /// </summary>
+    public static class Config
+    {
+        public static AppType AppplicationType { get; set; }
+
+        public static bool IncludeProse { get; set; } = true;
+
+        public static bool IncludeDialog { get; set; } = true;
+    }
+}
