@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using Core.Common.Settings;
 using SmartEdit;
 
 namespace Core.Engine
@@ -15,7 +16,8 @@ namespace Core.Engine
 
     /// <summary>
     /// The settings as the newer code reads them: AppSettings' own members, with its trial and
-    /// license checks, plus the members below, kept in the same settings file.
+    /// license checks, plus the members below, kept in the same settings file (the Pro settings
+    /// in their own).
     /// </summary>
     public class EngineSettings : AppSettings
     {
@@ -26,6 +28,8 @@ namespace Core.Engine
         public LicenseStatus LicenseStatus { get; set; }
 
         public bool IsSmartEditPro { get; set; }
+
+        public ProSettings SmartEditProSettings { get; } = new ProSettings();
 
         /// <summary>Set by ReadSettings when no update check has been made today.</summary>
         public bool CheckForUpdatesNow { get; set; }
@@ -61,6 +65,7 @@ namespace Core.Engine
                 }
             }
             CheckForUpdatesNow = LastUpdatedDate != DateTime.Now.ToShortDateString();
+            SmartEditProSettings.Load();
         }
 
         /// <summary>
@@ -75,6 +80,7 @@ namespace Core.Engine
             strs.Add(string.Format("showphraseparagraphposition={0}", ShowPhraseParagraphPosition ? "true" : "false"));
             strs.Add(string.Format("lastupdateddate={0}", LastUpdatedDate));
             File.AppendAllLines(WorkingFolder + "settings.dat", strs, Encoding.Default);
+            SmartEditProSettings.Save();
         }
     }
 }
