@@ -7,6 +7,15 @@ namespace SmartEdit
     {
         #region MEMBER VARIABLES
         private EngineSettings Settings;
+        /// <summary>Where the writer's lists are saved: Custom Files, or a project's folder.</summary>
+        private string ListsFolder;
+        /// <summary>The writer's lists, each with the scan type that names its file.</summary>
+        private static readonly SE_SCANS[] UserLists =
+        {
+            SE_SCANS.WORDS, SE_SCANS.PHRASES, SE_SCANS.ADVERBS, SE_SCANS.HOMONYM, SE_SCANS.CLICHES, SE_SCANS.REDUNDENCIES,
+            SE_SCANS.PROPER_NOUNS, SE_SCANS.ACRONYMS, SE_SCANS.PROFANITY, SE_SCANS.FOREIGN, SE_SCANS.TAGS,
+            SE_SCANS.SENTENCESTARTER, SE_SCANS.MONITERED
+        };
         #endregion
         #region PROPERTIES
 
@@ -125,6 +134,7 @@ namespace SmartEdit
         public void Setup(EngineSettings settings)
         {
             Settings = settings;
+            ListsFolder = settings.WorkingFilesFolder;
             //the user ignored lists
             IgPhrases = new List<string>();
             IgWords = new List<string>();
@@ -190,6 +200,15 @@ namespace SmartEdit
             GLS.LoadFile(IgSentenceStarts, Settings.WorkingFilesFolder + "ignoredsentencestarters.txt");
             GLS.LoadFile(MonitoredWords, Settings.WorkingFilesFolder + "monitoredwords.txt");
 
+            // A scan also honours the active Pro project's own lists; otherwise (the list
+            // dialogs) the global lists are edited on their own.
+            if (scanning && Settings.IsSmartEditPro)
+            {
+                Project project = new SmartEditProProjectsList().GetProject(Settings.SmartEditProSettings.ActiveProject);
+                if (project != null)
+                    AddProjectLists(project);
+            }
+
             // Duplicates are removed only from the writer's lists; the stock lists are kept as
             // read.
             GLS.DeDupStringList(IgPhrases);
@@ -212,6 +231,73 @@ namespace SmartEdit
             SetCaseForNecessaryLists();
             return loaded;
         }
+        /// <summary>Adds each of the project's lists to the loaded one of its type.</summary>
+        private void AddProjectLists(Project project)
+        {
+            foreach (SE_SCANS type in UserLists)
+            {
+                List<string> stored = new List<string>();
+                GLS.LoadFile(stored, project.Folder + GetFileForList(type));
+                ListFor(type).AddRange(stored);
+            }
+        }
+
+        /// <summary>
+        /// The project's own lists, for the list dialogs to show and save in the project's folder.
+        /// </summary>
+        public ProjectFiles ForProject(Project project)
+        {
+            ProjectFiles files = new ProjectFiles();
+            files.Setup(Settings);
+            files.ListsFolder = project.Folder;
+            files.AddProjectLists(project);
+            files.SetCaseForNecessaryLists();
+            return files;
+        }
+
+        private List<string> ListFor(SE_SCANS type)
+        {
+            switch (type)
+            {
+                case SE_SCANS.WORDS: return IgWords;
+                case SE_SCANS.PHRASES: return IgPhrases;
+                case SE_SCANS.ADVERBS: return IgAdverbs;
+                case SE_SCANS.HOMONYM: return IgMisused;
+                case SE_SCANS.CLICHES: return IgCliches;
+                case SE_SCANS.REDUNDENCIES: return IgRedundancies;
+                case SE_SCANS.PROPER_NOUNS: return IgProperNouns;
+                case SE_SCANS.ACRONYMS: return IgAcronyms;
+                case SE_SCANS.PROFANITY: return IgProfanity;
+                case SE_SCANS.FOREIGN: return IgForeignWords;
+                case SE_SCANS.TAGS: return IgTags;
+                case SE_SCANS.SENTENCESTARTER: return IgSentenceStarts;
+                case SE_SCANS.MONITERED: return MonitoredWords;
+            }
+            return null;
+        }
+
+        /// <summary>The list a results page excludes into; NONE for pages without one.</summary>
+        private static SE_SCANS ListType(SmartEditScans type)
+        {
+            switch (type)
+            {
+                case SmartEditScans.WordOnly: return SE_SCANS.WORDS;
+                case SmartEditScans.PhraseOnly: return SE_SCANS.PHRASES;
+                case SmartEditScans.AdverbsOnly: return SE_SCANS.ADVERBS;
+                case SmartEditScans.UserMonitored: return SE_SCANS.MONITERED;
+                case SmartEditScans.Redundancies: return SE_SCANS.REDUNDENCIES;
+                case SmartEditScans.Misused: return SE_SCANS.HOMONYM;
+                case SmartEditScans.Cliches: return SE_SCANS.CLICHES;
+                case SmartEditScans.DialogueTags: return SE_SCANS.TAGS;
+                case SmartEditScans.ProperNouns: return SE_SCANS.PROPER_NOUNS;
+                case SmartEditScans.Acronyms: return SE_SCANS.ACRONYMS;
+                case SmartEditScans.Profanity: return SE_SCANS.PROFANITY;
+                case SmartEditScans.Foreign: return SE_SCANS.FOREIGN;
+                case SmartEditScans.SentenceStart: return SE_SCANS.SENTENCESTARTER;
+            }
+            return SE_SCANS.NONE;
+        }
+
         public void SetCaseForNecessaryLists()
         {
             GLS.UpperCaseList(IgAcronyms);
@@ -293,7 +379,7 @@ namespace SmartEdit
                     else if (Active == SE_SCANS.MONITERED)
                         GLS.CopyLists(List, MonitoredWords);
 
-                    GLS.WriteFile(List, Settings.WorkingFilesFolder + sCurFile);
+                    GLS.WriteFile(List, ListsFolder + sCurFile);
                 }
             }
         }
@@ -343,6 +429,27 @@ namespace SmartEdit
                     GLS.WriteFile(List, Settings.WorkingFilesFolder + sCurFile);
                 }
             }
+        }
+
+        /// <summary>
+        /// Adds one value to the project's list of the type (the global list when project is
+        /// null), stored and loaded. The stored file is read afresh, as a scan's loaded lists may
+        /// hold the active project's entries too.
+        /// </summary>
+        public void AddToExclusionList(string value, SmartEditScans listType, Project project)
+        {
+            SE_SCANS type = ListType(listType);
+            if (type == SE_SCANS.NONE) return;
+            string file = (project == null ? Settings.WorkingFilesFolder : project.Folder) + GetFileForList(type);
+            List<string> stored = new List<string>();
+            GLS.LoadFile(stored, file);
+            if (stored.IndexOf(value) == -1)
+            {
+                stored.Add(value);
+                GLS.WriteFile(stored, file);
+            }
+            if (ListFor(type).IndexOf(value) == -1)
+                ListFor(type).Add(value);
         }
         #endregion
     }

@@ -19,14 +19,13 @@ namespace SmartEdit.ApiCalls
             {
                 using (var client = new HttpClient())
                 {
-                    client.BaseAddress = new Uri("https://updates.example/smarteditUpdates.json");
+                    client.BaseAddress = new Uri(Config.UpdatesAddress);
                     client.DefaultRequestHeaders.Accept.Clear();
                     client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                    string url = $"https://updates.example/smarteditUpdates.json";
+                    string url = Config.UpdatesAddress;
 
-                    // Blocks until the response arrives. The absolute URL takes precedence over
-                    // BaseAddress.
+                    // Blocks until the response arrives.
                     HttpResponseMessage response = client.GetAsync(url).Result;
 
                     // A non-success status code is not logged; the method just returns null.

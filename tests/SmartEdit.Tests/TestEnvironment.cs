@@ -36,6 +36,8 @@ namespace SmartEdit.Tests
             Directory.CreateDirectory(Root);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
             Environment.SetEnvironmentVariable("HOME", Root);
+            // No test asks the real update service: an update check finds nothing listening.
+            Core.Common.Config.UpdatesAddress = "http://127.0.0.1:9/smarteditUpdates.json";
             foreach (string file in Directory.GetFiles(CustomFiles, "*.txt"))
             {
                 File.WriteAllText(file, "");

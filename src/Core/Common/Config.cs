@@ -16,5 +16,10 @@ namespace Core.Common
         public static bool IncludeProse { get; set; } = true;
 
         public static bool IncludeDialog { get; set; } = true;
+
+        public const string DefaultUpdatesAddress = "https://updates.example/smarteditUpdates.json";
+
+        /// <summary>Where the update check asks for the latest version: settings.dat's updatesaddress.</summary>
+        public static string UpdatesAddress { get; set; } = DefaultUpdatesAddress;
     }
 }

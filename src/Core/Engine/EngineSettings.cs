@@ -62,6 +62,7 @@ namespace Core.Engine
                     if (before == "showwordparagraphposition") ShowWordParagraphPosition = (after == "true");
                     else if (before == "showphraseparagraphposition") ShowPhraseParagraphPosition = (after == "true");
                     else if (before == "lastupdateddate") LastUpdatedDate = after;
+                    else if (before == "updatesaddress") Core.Common.Config.UpdatesAddress = after;
                 }
             }
             CheckForUpdatesNow = LastUpdatedDate != DateTime.Now.ToShortDateString();
@@ -79,6 +80,8 @@ namespace Core.Engine
             strs.Add(string.Format("showwordparagraphposition={0}", ShowWordParagraphPosition ? "true" : "false"));
             strs.Add(string.Format("showphraseparagraphposition={0}", ShowPhraseParagraphPosition ? "true" : "false"));
             strs.Add(string.Format("lastupdateddate={0}", LastUpdatedDate));
+            if (Core.Common.Config.UpdatesAddress != Core.Common.Config.DefaultUpdatesAddress)
+                strs.Add("updatesaddress=" + Core.Common.Config.UpdatesAddress);
             File.AppendAllLines(WorkingFolder + "settings.dat", strs, Encoding.Default);
             SmartEditProSettings.Save();
         }
