@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Core.Engine;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -21,12 +22,13 @@ namespace SmartEdit
 
         #region Constructors
         /// <summary>
-        /// Default form constructor.
+        /// Default form constructor. With a project, that project's own lists are edited.
         /// </summary>
-        public ExcludeDlg(ProjectFiles projectFiles, AppSettings settings)
+        public ExcludeDlg(ProjectFiles projectFiles, AppSettings settings, Project project)
         {
             InitializeComponent();
-            this.ProjectFiles = projectFiles;
+            this.ProjectFiles = project == null ? projectFiles : projectFiles.ForProject(project);
+            if (project != null) this.Text += " - " + project.Name;
             this.CaseChange = false;
             // Only on non-high-resolution settings, rows are made 1.4 times the caption label's
             // height, truncated to an int. For example, a 16-pixel label gives 22 (22.4).

@@ -1,3 +1,4 @@
+using Core.Engine;
 using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -13,10 +14,12 @@ namespace SmartEdit
         private MemoEdit memoEdit1;
         private ProjectFiles ProjectFiles;
 
-        public ListsDlg(ProjectFiles projectFiles)
+        /// <summary>With a project, that project's own monitored words are edited.</summary>
+        public ListsDlg(ProjectFiles projectFiles, Project project)
         {
             this.InitializeComponent();
-            this.ProjectFiles = projectFiles;
+            this.ProjectFiles = project == null ? projectFiles : projectFiles.ForProject(project);
+            if (project != null) this.Text += " - " + project.Name;
         }
 
         private void dialogLoad(object sender, System.EventArgs e)

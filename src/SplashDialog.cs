@@ -22,7 +22,7 @@ namespace SmartEdit
         private PanelControl panelControl1;
         private LabelControl labelControl16;
         private SimpleButton simpleButton1;
-        private LabelControl labelControl15;
+        protected LabelControl labelControl15;
         private LabelControl labelControl14;
         private LabelControl labelControl13;
         private LabelControl labelControl12;

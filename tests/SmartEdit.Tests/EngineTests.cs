@@ -14,7 +14,7 @@ namespace SmartEdit.Tests
     /// </summary>
     public class EngineTests
     {
-        private static readonly string[] Story =
+        internal static readonly string[] Story =
         {
             "She walked to the garden with Tom Baker at the end of the day.",
             "She walked in the garden and the rain fell quickly on the roof.",
@@ -39,8 +39,13 @@ namespace SmartEdit.Tests
             Config.IncludeDialog = true;
         }
 
-        /// <summary>The steps of AddinModule.RunSingleChecks, without its dialogs.</summary>
         private LocalObjects Run(string[] paragraphs, params SmartEditScans[] checks)
+        {
+            return Scan(Settings, ProjFiles, paragraphs, checks);
+        }
+
+        /// <summary>The steps of AddinModule.RunSingleChecks, without its dialogs.</summary>
+        internal static LocalObjects Scan(EngineSettings Settings, ProjectFiles ProjFiles, string[] paragraphs, params SmartEditScans[] checks)
         {
             var types = checks.ToList();
             Document doc = TestEnvironment.OpenDocument(new ApplicationClass(), paragraphs);
@@ -69,7 +74,7 @@ namespace SmartEdit.Tests
             return local;
         }
 
-        private static Dictionary<string, int> Found(LocalObjects local, SmartEditScans check)
+        internal static Dictionary<string, int> Found(LocalObjects local, SmartEditScans check)
         {
             return local.DocScanner.GetDataList(check).CSList.ToDictionary(c => c.Word1, c => c.Count);
         }

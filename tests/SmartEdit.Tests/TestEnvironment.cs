@@ -38,6 +38,7 @@ namespace SmartEdit.Tests
             Environment.SetEnvironmentVariable("HOME", Root);
             // No test asks the real update service: an update check finds nothing listening.
             Core.Common.Config.UpdatesAddress = "http://127.0.0.1:9/smarteditUpdates.json";
+            Modal.Reset();
             foreach (string file in Directory.GetFiles(CustomFiles, "*.txt"))
             {
                 File.WriteAllText(file, "");
