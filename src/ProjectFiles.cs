@@ -173,7 +173,7 @@ namespace SmartEdit
         public bool LoadFiles(bool scanning)
         {
             // Stock lists come from encrypted .sefl files in FilesFolder; the writer's lists come
-            // from plain text in WorkingFilesFolder, the only folder this class writes to.
+            // from plain text in WorkingFilesFolder (a Pro project's in its own folder).
             bool loaded = GLS.ReadEncryptedFile(Adverbs, Settings.FilesFolder + "adverbs.sefl");
             loaded &= GLS.ReadEncryptedFile(Cliches, Settings.FilesFolder + "cliches.sefl");
             loaded &= GLS.ReadEncryptedFile(Tags, Settings.FilesFolder + "dialogtags.sefl");

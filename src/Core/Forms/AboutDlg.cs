@@ -42,16 +42,18 @@ namespace Core.Forms
             Settings = settings;
             Text = "About SmartEdit";
             int top = Height;
-            AddChoice("homeButton", "Website", 21, top, () => base.Action = SPLASH_ACTION.SPLASH_ONLINEHELP);
-            AddChoice("supportButton", "Support", 185, top, () => base.Action = SPLASH_ACTION.SPLASH_SUPPORT);
-            AddChoice("updatesButton", "Check for Updates", 349, top, () => UpdatesChosen = true);
+            AddChoice("homeButton", "Website", 0, top, () => base.Action = SPLASH_ACTION.SPLASH_ONLINEHELP);
+            AddChoice("supportButton", "Support", 1, top, () => base.Action = SPLASH_ACTION.SPLASH_SUPPORT);
+            AddChoice("updatesButton", "Check for Updates", 2, top, () => UpdatesChosen = true);
             Height = top + 40;
             Load += ShowLicence;
         }
 
-        private void AddChoice(string name, string text, int left, int top, System.Action choose)
+        /// <summary>The column'th of three buttons spread across the dialog.</summary>
+        private void AddChoice(string name, string text, int column, int top, System.Action choose)
         {
-            var button = new SimpleButton { Name = name, Text = text, Location = new Point(left, top), Size = new Size(125, 24) };
+            int third = labelControl15.Parent.Width / 3;
+            var button = new SimpleButton { Name = name, Text = text, Location = new Point(third * column + (third - 125) / 2, top), Size = new Size(125, 24) };
             button.Click += (s, e) =>
             {
                 choose();

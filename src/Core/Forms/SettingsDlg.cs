@@ -74,7 +74,7 @@ namespace Core.Forms
         private static Control Row(string caption, Control field)
         {
             var row = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(0) };
-            row.Controls.Add(new LabelControl { Text = caption, Width = 160, AutoSize = false, Padding = new Padding(0, 4, 0, 0) });
+            row.Controls.Add(new LabelControl { AutoSize = false, Size = new Size(170, 22), Text = caption, TextAlign = ContentAlignment.MiddleLeft });
             row.Controls.Add(field);
             return row;
         }

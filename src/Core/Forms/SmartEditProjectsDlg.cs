@@ -58,6 +58,7 @@ namespace Core.Forms
             ProjectList.DisplayMember = "Name";
             ProjectList.DataSource = List.Projects.ToList();
             ProjectList.SelectedItem = List.Projects.FirstOrDefault(p => p.Name == select);
+            if (select == null) NameEdit.Text = "";
         }
 
         /// <summary>Runs a change to the projects; a name that can't be used is refused with the reason.</summary>
