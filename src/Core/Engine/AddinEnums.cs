@@ -1,0 +1,14 @@
+namespace Core.Engine
+{
+    public enum SmartEditUserType
+    {
+        Licensed,
+        Trial,
+        TrialExpired
+    }
+
+    public enum SmartEditTaskPanes
+    {
+        Right
+    }
+}
