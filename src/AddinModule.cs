@@ -558,9 +558,9 @@ namespace SmartEdit
 			// for it.
 			if (docRange.Text.Trim().Length == 0)
 			{
-				Marshal.ReleaseComObject(docRange);
-				Marshal.ReleaseComObject(docParagraphs);
-				Marshal.ReleaseComObject(doc);
+				ComHelper.Release(docRange);
+				ComHelper.Release(docParagraphs);
+				ComHelper.Release(doc);
 				XtraMessageBox.Show("No document or text has been loaded.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				Core.Common.Logger.Log("Document empty", Logtype.Info);
 				return;
@@ -664,9 +664,9 @@ namespace SmartEdit
 					RunningScan = false;
 
 					// Clean up COM objects
-					Marshal.ReleaseComObject(docRange);
-					Marshal.ReleaseComObject(docParagraphs);
-					Marshal.ReleaseComObject(doc);
+					ComHelper.Release(docRange);
+					ComHelper.Release(docParagraphs);
+					ComHelper.Release(doc);
 					Core.Common.Logger.Log("COM objects released", Logtype.Info);
 
 
@@ -895,14 +895,14 @@ namespace SmartEdit
 						searchWords.Select();
 						// The ranges created here are released each time, so repeated navigation
 						// does not pile up COM references.
-						Marshal.ReleaseComObject(searchWords);
+						ComHelper.Release(searchWords);
 					}
 					else
 					{
 						range.Find.ClearFormatting();
 						range.Select();
 					}
-					Marshal.ReleaseComObject(range);
+					ComHelper.Release(range);
 				}
 			}
 			catch (Exception ex)

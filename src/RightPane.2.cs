@@ -1,9 +1,7 @@
 using AddinExpress.MSO;
-using Atomic.Extension;
 using Core.Common;
 using Core.Common.Settings;
 using Core.Engine;
-using Core.Words;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

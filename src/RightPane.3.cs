@@ -212,14 +212,14 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// IncompleteSegment toggles treeListColumn16; every other result type toggles
-        /// treeListColumn17.
+        /// Words toggles treeListColumn16 (the words tree); every other result type toggles
+        /// treeListColumn17 (the phrases tree).
         /// </summary>
         public void ShowPositionForResults( SmartEditScans result, bool show)
         {
             try
             {
-                (result == SmartEditScans.IncompleteSegment ? treeListColumn16 : treeListColumn17).Visible = show;
+                (result == SmartEditScans.Words ? treeListColumn16 : treeListColumn17).Visible = show;
             }
             catch (Exception exception)
             {

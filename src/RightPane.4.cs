@@ -9,10 +9,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using SmartEdit.DataHelpers;
-using SmartEdit.DataObjects;
-using SmartEdit.EnumHelpers;
-using SmartEdit.Management;
 
 namespace SmartEdit
 {

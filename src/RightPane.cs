@@ -341,7 +341,7 @@ namespace SmartEdit
                 // Each grid is paired with one scanner list, and its focused-row handler looks up
                 // the selected item in that same list by data-source index. A grid's binding and
                 // its handler must therefore change together. For example, gridView20 pairs with
-                // RedundenciesCounterList and gridView19 with ClicheCounterList.
+                // RedundenciesCounter and gridView19 with ClicheCounter.
                 this.gridControl10.DataSource = this.DocScanner.WordCounterList.CSList;
                 // LayoutChanged makes the main view rebuild its layout for the newly assigned
                 // source. Every binding below is followed by the same call.
@@ -350,7 +350,7 @@ namespace SmartEdit
                 this.gridControl1.DataSource = this.DocScanner.PhraseCounterList.CSList;
                 this.gridControl1.MainView.LayoutChanged();
 
-                this.gridControl4.DataSource = this.DocScanner.MonitoredWordList.CSList;
+                this.gridControl4.DataSource = this.DocScanner.MonitoredWordCounter.CSList;
                 this.gridControl4.MainView.LayoutChanged();
 
                 this.gridControl3.DataSource = this.DocScanner.AdverbCounterList.CSList;
@@ -365,22 +365,22 @@ namespace SmartEdit
                 this.gridControl17.DataSource = this.DocScanner.AcronymsList.CSList;
                 this.gridControl17.MainView.LayoutChanged();
 
-                this.gridControl20.DataSource = this.DocScanner.RedundenciesCounterList.CSList;
+                this.gridControl20.DataSource = this.DocScanner.RedundenciesCounter.CSList;
                 this.gridControl20.MainView.LayoutChanged();
 
-                this.gridControl19.DataSource = this.DocScanner.ClicheCounterList.CSList;
+                this.gridControl19.DataSource = this.DocScanner.ClicheCounter.CSList;
                 this.gridControl19.MainView.LayoutChanged();
 
                 // gridControl2 is the misused-words grid. MisusedFocusedRowChanged reads
-                // HomonymCounterList with gridView2's index, so this binding and that handler must
+                // HomonymCounter with gridView2's index, so this binding and that handler must
                 // stay on the same list.
-                this.gridControl2.DataSource = this.DocScanner.HomonymCounterList.CSList;
+                this.gridControl2.DataSource = this.DocScanner.HomonymCounter.CSList;
                 this.gridControl2.MainView.LayoutChanged();
 
-                this.gridControl6.DataSource = this.DocScanner.ProfanityCounterList.CSList;
+                this.gridControl6.DataSource = this.DocScanner.ProfanityCounter.CSList;
                 this.gridControl6.MainView.LayoutChanged();
 
-                this.gridControl5.DataSource = this.DocScanner.ForeignWordCounterList.CSList;
+                this.gridControl5.DataSource = this.DocScanner.ForeignWordCounter.CSList;
                 this.gridControl5.MainView.LayoutChanged();
 
                 // Sentence lengths bind the list itself rather than a CSList, unlike the other
@@ -395,10 +395,10 @@ namespace SmartEdit
                 this.gridControl8.DataSource = this.PunctuationObj.PunctuationResultsList;
                 this.gridControl8.MainView.LayoutChanged();
 
-                // Searching forward from Words, instead of assigning Words outright, lets the pane
-                // start on the category HasMoreResults picks. EnableNextPreviousButtons treats a
-                // return of Words as "nothing further in that direction".
-                this.ActiveResults = this.HasMoreResults(SmartEditScans.Words, true);
+                // Searching forward from None lets the pane start on the first category with
+                // results. EnableNextPreviousButtons treats a return of None as "nothing further in
+                // that direction".
+                this.ActiveResults = this.HasMoreResults(SmartEditScans.None, true);
                 // This must follow the assignment above, because both buttons are computed from
                 // ActiveResults.
                 this.EnableNextPreviousButtons();
@@ -417,11 +417,11 @@ namespace SmartEdit
         {
             try
             {
-                // A return of Words disables the button. For example, if no category lies before
-                // the active one, HasMoreResults(..., false) yields Words and Back is disabled.
+                // A return of None disables the button. For example, if no category lies before
+                // the active one, HasMoreResults(..., false) yields None and Back is disabled.
                 // Next follows the same rule going forward.
-                this.backButton.Enabled = this.HasMoreResults(this.ActiveResults, false) != SmartEditScans.Words;
-                this.nextButton.Enabled = this.HasMoreResults(this.ActiveResults, true) != SmartEditScans.Words;
+                this.backButton.Enabled = this.HasMoreResults(this.ActiveResults, false) != SmartEditScans.None;
+                this.nextButton.Enabled = this.HasMoreResults(this.ActiveResults, true) != SmartEditScans.None;
             }
             catch (Exception ex)
             {
@@ -534,7 +534,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Pairs gridView4 with MonitoredWordList, the list bound to gridControl4.
+        /// Pairs gridView4 with MonitoredWordCounter, the list bound to gridControl4.
         /// </summary>
         private void MonitoredFocusedRowChanged()
         {
@@ -546,7 +546,7 @@ namespace SmartEdit
                 }
 
                 int focusedIndex = this.gridView4.GetFocusedDataSourceRowIndex();
-                CountStruct cs = this.DocScanner.MonitoredWordList.GetItem(focusedIndex);
+                CountStruct cs = this.DocScanner.MonitoredWordCounter.GetItem(focusedIndex);
                 if (cs != null)
                 {
                     this.treeListMonitored.DataSource = cs.ParagraphList;
@@ -739,7 +739,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Pairs gridView20 with RedundenciesCounterList, the list bound to gridControl20.
+        /// Pairs gridView20 with RedundenciesCounter, the list bound to gridControl20.
         /// </summary>
         private void RedundanciesFocuesedRowChanged()
         {
@@ -751,7 +751,7 @@ namespace SmartEdit
                 }
 
                 int focusedIndex = this.gridView20.GetFocusedDataSourceRowIndex();
-                CountStruct cs = this.DocScanner.RedundenciesCounterList.GetItem(focusedIndex);
+                CountStruct cs = this.DocScanner.RedundenciesCounter.GetItem(focusedIndex);
                 if (cs != null)
                 {
                     this.treeListRedundancies.DataSource = cs.ParagraphList;
@@ -780,7 +780,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Pairs gridView19 with ClicheCounterList, the list bound to gridControl19.
+        /// Pairs gridView19 with ClicheCounter, the list bound to gridControl19.
         /// </summary>
         private void ClichesFocusedRowChanged()
         {
@@ -792,7 +792,7 @@ namespace SmartEdit
                 }
 
                 int focusedIndex = this.gridView19.GetFocusedDataSourceRowIndex();
-                CountStruct cs = this.DocScanner.ClicheCounterList.GetItem(focusedIndex);
+                CountStruct cs = this.DocScanner.ClicheCounter.GetItem(focusedIndex);
                 if (cs != null)
                 {
                     this.treeListCliches.DataSource = cs.ParagraphList;
@@ -821,7 +821,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Pairs gridView6 with ProfanityCounterList, the list bound to gridControl6.
+        /// Pairs gridView6 with ProfanityCounter, the list bound to gridControl6.
         /// </summary>
         private void ProfanityFocusedRowChanged()
         {
@@ -833,7 +833,7 @@ namespace SmartEdit
                 }
 
                 int focusedIndex = this.gridView6.GetFocusedDataSourceRowIndex();
-                CountStruct cs = this.DocScanner.ProfanityCounterList.GetItem(focusedIndex);
+                CountStruct cs = this.DocScanner.ProfanityCounter.GetItem(focusedIndex);
                 if (cs != null)
                 {
                     this.treeListProfanity.DataSource = cs.ParagraphList;
@@ -862,7 +862,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Pairs gridView5 with ForeignWordCounterList, the list bound to gridControl5.
+        /// Pairs gridView5 with ForeignWordCounter, the list bound to gridControl5.
         /// </summary>
         private void ForeignFocusedRowChanged()
         {
@@ -874,7 +874,7 @@ namespace SmartEdit
                 }
 
                 int focusedIndex = this.gridView5.GetFocusedDataSourceRowIndex();
-                CountStruct cs = this.DocScanner.ForeignWordCounterList.GetItem(focusedIndex);
+                CountStruct cs = this.DocScanner.ForeignWordCounter.GetItem(focusedIndex);
                 if (cs != null)
                 {
                     this.treeListForeign.DataSource = cs.ParagraphList;
@@ -903,7 +903,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Pairs gridView2 with HomonymCounterList, the list bound to gridControl2.
+        /// Pairs gridView2 with HomonymCounter, the list bound to gridControl2.
         /// </summary>
         private void MisusedFocusedRowChanged()
         {
@@ -915,10 +915,10 @@ namespace SmartEdit
                 }
 
                 int focusedIndex = this.gridView2.GetFocusedDataSourceRowIndex();
-                // The misused tab reads HomonymCounterList. This must be the list SetDataSources
+                // The misused tab reads HomonymCounter. This must be the list SetDataSources
                 // binds to gridControl2, or the focused index would pick an item from a different
                 // list.
-                CountStruct cs = this.DocScanner.HomonymCounterList.GetItem(focusedIndex);
+                CountStruct cs = this.DocScanner.HomonymCounter.GetItem(focusedIndex);
                 if (cs != null)
                 {
                     this.treeListMisused.DataSource = cs.ParagraphList;
