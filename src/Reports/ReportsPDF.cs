@@ -26,9 +26,9 @@ namespace SmartEdit.Reports
             // be shown.
             var bf = BaseFont.CreateFont("Times-Roman", BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
             
-            HeaderFont = new Font(bf, 12, Font.NORMAL, Color.BLACK);
-            TextFont = new Font(bf, 10, Font.NORMAL, Color.BLACK);
-            TitleFont = new Font(bf, 18, Font.NORMAL, Color.BLACK);
+            HeaderFont = new Font(bf, 12, Font.NORMAL, BaseColor.Black);
+            TextFont = new Font(bf, 10, Font.NORMAL, BaseColor.Black);
+            TitleFont = new Font(bf, 18, Font.NORMAL, BaseColor.Black);
         }
 
         public override void CloseFile()
@@ -95,7 +95,7 @@ namespace SmartEdit.Reports
             cell.Padding = 5;
             cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
-            cell.BackgroundColor = new Color(192,192,192);
+            cell.BackgroundColor = new BaseColor(192,192,192);
             table.AddCell(cell);
         }
     }
