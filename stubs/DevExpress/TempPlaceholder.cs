@@ -1,2 +1,0 @@
-namespace DevExpress.XtraEditors { internal class TempPlaceholder1 { } }
-namespace DevExpress.XtraGrid.Views.Grid { internal class TempPlaceholder2 { } }
