@@ -98,6 +98,7 @@ namespace DevExpress.XtraPrintingLinks
                 }
             };
             ShowPage(0);
+            Shown += (sender, e) => CenterPage();
         }
 
         private void ShowPage(int index)
