@@ -33,6 +33,14 @@ namespace SmartEdit.Tests
             }
         }
 
+        public static bool HasPicture(string file)
+        {
+            using (var doc = WordprocessingDocument.Open(file, false))
+            {
+                return doc.MainDocumentPart.ImageParts.Any();
+            }
+        }
+
         /// <summary>The strings a PDF's pages show, in order, one line a page.</summary>
         public static string PdfText(string file)
         {

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Core.Common;
 using Core.Common.Settings;
 using Core.Engine;
 using DevExpress.XtraEditors;
@@ -122,6 +125,25 @@ namespace SmartEdit.Tests
             Assert.Contains(new[] { "Word", "Notes" }, rows);
             Assert.Contains(new[] { "the", "" }, rows);
             Assert.DoesNotContain(rows, r => r.Contains("10"));
+        }
+
+        [Fact]
+        public void LogoInTheSettingsFolderHeadsTheStartPage()
+        {
+            Directory.CreateDirectory(GeneralHelper.GetOsFolder(OsFolders.Root));
+            using (var image = new Bitmap(40, 20))
+            using (var png = new MemoryStream())
+            {
+                image.Save(png, ImageFormat.Png);
+                System.IO.File.WriteAllBytes(GeneralHelper.GetOsFolder(OsFolders.Root) + "logo.png", png.ToArray());
+            }
+            var local = Run(Story, SmartEditScans.Cliches);
+            Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, File("logo.docx"));
+            Options.ReportAddLogo = false;
+            Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, File("none.docx"));
+
+            Assert.True(HasPicture(File("logo.docx")));
+            Assert.False(HasPicture(File("none.docx")));
         }
 
         [Fact]
