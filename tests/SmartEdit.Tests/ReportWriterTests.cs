@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Core.Common;
 using Core.Common.Settings;
 using Core.Engine;
+using Core.Engine.Helpers;
 using DevExpress.XtraEditors;
 using SmartEdit.Reports;
 using Xunit;
@@ -33,6 +34,8 @@ namespace SmartEdit.Tests
             };
         }
 
+        private static readonly string[] ReportTitles = AllResults().Select(ReportHelper.GetReportTitle).ToArray();
+
         private ProSettings Options { get { return Settings.SmartEditProSettings; } }
 
         private long Started = -1;
@@ -45,7 +48,7 @@ namespace SmartEdit.Tests
             return writer;
         }
 
-        private string File(string name)
+        private static string InRoot(string name)
         {
             return Path.Combine(TestEnvironment.Root, name);
         }
@@ -58,7 +61,7 @@ namespace SmartEdit.Tests
         [Fact]
         public void CondensedReportOfAllResultsIsSaved()
         {
-            string file = File("report.docx");
+            string file = InRoot("report.docx");
             Writer(ScanAll()).WriteCondensedReport(AllResults(), file);
 
             var text = Paragraphs(file);
@@ -74,25 +77,23 @@ namespace SmartEdit.Tests
             Assert.True(Progress > 0);
         }
 
-        private static readonly string[] ReportTitles = AllResults().Select(Core.Engine.Helpers.ReportHelper.GetReportTitle).ToArray();
-
         [Fact]
         public void ExpandedReportOfTheCurrentResultsIsSavedInTheFormatOfItsExtension()
         {
             var local = Run(Story, SmartEditScans.Cliches);
             foreach (string name in new[] { "r.docx", "r.pdf", "r.rtf", "r.odt", "r.doc" })
             {
-                Writer(local).WriteExpandedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, File(name));
+                Writer(local).WriteExpandedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, InRoot(name));
             }
 
-            Assert.Contains(new[] { "at the end of the day", "She walked to the garden with Tom Baker at the end of the day" }, Rows(File("r.docx")));
-            string pdf = PdfText(File("r.pdf"));
-            Assert.StartsWith("%PDF", System.IO.File.ReadAllText(File("r.pdf")));
+            Assert.Contains(new[] { "at the end of the day", "She walked to the garden with Tom Baker at the end of the day" }, Rows(InRoot("r.docx")));
+            string pdf = PdfText(InRoot("r.pdf"));
+            Assert.StartsWith("%PDF", File.ReadAllText(InRoot("r.pdf")));
             Assert.Contains("Clichés", pdf);
             Assert.Contains("at the end of the day", pdf);
-            Assert.Contains("Clich\\u233?s", System.IO.File.ReadAllText(File("r.rtf")));
-            Assert.Equal(System.IO.File.ReadAllText(File("r.rtf")), System.IO.File.ReadAllText(File("r.doc")));
-            string odt = OdtText(File("r.odt"));
+            Assert.Contains("Clich\\u233?s", File.ReadAllText(InRoot("r.rtf")));
+            Assert.Equal(File.ReadAllText(InRoot("r.rtf")), File.ReadAllText(InRoot("r.doc")));
+            string odt = OdtText(InRoot("r.odt"));
             Assert.Contains("Clichés", odt);
             Assert.Contains("She walked to the garden with Tom Baker at the end of the day", odt);
         }
@@ -117,7 +118,7 @@ namespace SmartEdit.Tests
             Options.ReportAddStartPage = false;
             Options.ReportAddCountColumn = false;
             Options.ReportAddNotesColumn = true;
-            string file = File("report.docx");
+            string file = InRoot("report.docx");
             Writer(ScanAll()).WriteCondensedReport(AllResults(), file);
 
             Assert.Equal("Repeated phrases", Paragraphs(file).First());
@@ -135,15 +136,15 @@ namespace SmartEdit.Tests
             using (var png = new MemoryStream())
             {
                 image.Save(png, ImageFormat.Png);
-                System.IO.File.WriteAllBytes(GeneralHelper.GetOsFolder(OsFolders.Root) + "logo.png", png.ToArray());
+                File.WriteAllBytes(GeneralHelper.GetOsFolder(OsFolders.Root) + "logo.png", png.ToArray());
             }
             var local = Run(Story, SmartEditScans.Cliches);
-            Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, File("logo.docx"));
+            Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, InRoot("logo.docx"));
             Options.ReportAddLogo = false;
-            Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, File("none.docx"));
+            Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, InRoot("none.docx"));
 
-            Assert.True(HasPicture(File("logo.docx")));
-            Assert.False(HasPicture(File("none.docx")));
+            Assert.True(HasPicture(InRoot("logo.docx")));
+            Assert.False(HasPicture(InRoot("none.docx")));
         }
 
         [Fact]
@@ -151,19 +152,19 @@ namespace SmartEdit.Tests
         {
             Options.DefaultResultsCliches = false;
             var local = ScanAll();
-            Writer(local).WriteCondensedReport(AllResults(), File("all.docx"));
-            Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, File("one.docx"));
+            Writer(local).WriteCondensedReport(AllResults(), InRoot("all.docx"));
+            Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, InRoot("one.docx"));
 
-            Assert.DoesNotContain("Clichés", Paragraphs(File("all.docx")));
-            Assert.Contains("Adverbs", Paragraphs(File("all.docx")));
-            Assert.Contains("Clichés", Paragraphs(File("one.docx")));
+            Assert.DoesNotContain("Clichés", Paragraphs(InRoot("all.docx")));
+            Assert.Contains("Adverbs", Paragraphs(InRoot("all.docx")));
+            Assert.Contains("Clichés", Paragraphs(InRoot("one.docx")));
         }
 
         [Fact]
         public void ChecksWithoutResultsAreLeftOut()
         {
             Options.ReportAddStartPage = false;
-            string file = File("report.docx");
+            string file = InRoot("report.docx");
             Writer(Run(Story, SmartEditScans.Cliches, SmartEditScans.Profanity)).WriteCondensedReport(AllResults(), file);
 
             Assert.Equal(new[] { "Clichés", "Risqué words & phrases" }, Paragraphs(file).Where(t => ReportTitles.Contains(t)));
@@ -173,7 +174,7 @@ namespace SmartEdit.Tests
         [Fact]
         public void ExpandedRowsPairEachOccurrenceWithItsSentence()
         {
-            string file = File("report.docx");
+            string file = InRoot("report.docx");
             var local = Run(Story.Concat(new[] { "One two three. Four five six." }).ToArray(),
                 SmartEditScans.Misused, SmartEditScans.CheckPunctuation, SmartEditScans.SentenceLength);
             Writer(local).WriteExpandedReport(AllResults(), file);
@@ -188,7 +189,7 @@ namespace SmartEdit.Tests
         [Fact]
         public void ExpandedReportOfOverFourThousandTwoHundredRowsAsksFirstAndNoStopsIt()
         {
-            string file = File("report.docx");
+            string file = InRoot("report.docx");
             var local = Run(Enumerable.Repeat("The cat sat.", 1410).ToArray(), SmartEditScans.WordOnly);
             string message = null;
             var writer = Writer(local);
@@ -199,7 +200,7 @@ namespace SmartEdit.Tests
             });
             Assert.Equal(4230, Started);
             Assert.StartsWith("This report could run to 302 pages", message);
-            Assert.False(System.IO.File.Exists(file));
+            Assert.False(File.Exists(file));
             Assert.True(writer.DoNotOpenFile);
         }
 
@@ -214,13 +215,13 @@ namespace SmartEdit.Tests
                 Modal.Click(box, "OK");
             });
             Assert.Equal("Unable to save report file.", message);
-            Assert.False(System.IO.File.Exists(file));
+            Assert.False(File.Exists(file));
         }
 
         [Fact]
         public void DocumentWithoutResultsGivesNoReport()
         {
-            string file = File("report.docx");
+            string file = InRoot("report.docx");
             string message = null;
             var local = Run(new[] { "Nothing to see." }, SmartEditScans.Cliches);
             Modal.Run(() => Writer(local).WriteCondensedReport(new List<SmartEditScans> { SmartEditScans.Cliches }, file), box =>
@@ -229,7 +230,7 @@ namespace SmartEdit.Tests
                 Modal.Click(box, "OK");
             });
             Assert.Equal("There are no results to report", message);
-            Assert.False(System.IO.File.Exists(file));
+            Assert.False(File.Exists(file));
         }
     }
 }
