@@ -13,17 +13,8 @@ namespace SmartEdit.Tests
     /// Each dialog opened as AddinModule opens it, filled in and closed by its buttons as a user
     /// would, then what it saved or returned.
     /// </summary>
-    public class DialogTests
+    public class DialogTests : ScanTests
     {
-        private readonly EngineSettings Settings;
-
-        public DialogTests()
-        {
-            TestEnvironment.Reset();
-            Settings = new EngineSettings();
-            Settings.ReadSettings();
-        }
-
         /// <summary>AddinModule.LoadProjectFiles(false): the global lists, for the list dialogs.</summary>
         private ProjectFiles LoadProjectFiles()
         {
@@ -246,11 +237,10 @@ namespace SmartEdit.Tests
             // The scan, as PreChecklist prepares it for a Pro user with the project active.
             Settings.IsSmartEditPro = true;
             Settings.SmartEditProSettings.ActiveProject = "Saga";
-            var files = new ProjectFiles();
-            files.Setup(Settings);
-            files.LoadFiles(true);
-            var adverbs = EngineTests.Found(EngineTests.Scan(Settings, files, EngineTests.Story, SmartEditScans.AdverbsOnly), SmartEditScans.AdverbsOnly);
-            Assert.Equal(new[] { "quietly", "really" }, adverbs.Keys.OrderBy(k => k));
+            ProjFiles.Setup(Settings);
+            ProjFiles.LoadFiles(true);
+            var adverbs = Run(Story, SmartEditScans.AdverbsOnly).DocScanner.GetDataList(SmartEditScans.AdverbsOnly).CSList.Select(c => c.Word1);
+            Assert.Equal(new[] { "quietly", "really" }, adverbs.OrderBy(k => k));
 
             Modal.Respond<SmartEditProjectsDlg>(d =>
             {

@@ -15,6 +15,7 @@ namespace SmartEdit.Tests
     /// the call that opens them; each waits for its dialog to be the topmost open modal form, and
     /// then acts on it (sets fields, presses buttons). Done() checks that every answer was used.
     /// A modal form that nothing answers is closed with Cancel after a while, and Done() fails.
+    /// Run(action, answers) does all three for one action.
     /// </summary>
     public static class Modal
     {
@@ -42,7 +43,35 @@ namespace SmartEdit.Tests
         public static void Answer(string caption, DialogResult button)
         {
             Queue("message box \"" + caption + "\"", f => f.Text == caption && f.GetType().Namespace == "System.Windows.Forms",
-                f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button.ToString()).PerformClick());
+                f => Click(f, button.ToString()));
+        }
+
+        /// <summary>Runs the action, handing each modal window it opens in turn to the next answer.</summary>
+        public static void Run(Action action, params Action<Form>[] answers)
+        {
+            foreach (Action<Form> answer in answers)
+                Queue("a window", f => true, answer);
+            action();
+            Done();
+        }
+
+        /// <summary>Clicks the window's button that has this text.</summary>
+        public static void Click(Form form, string text)
+        {
+            All(form).OfType<Button>().Single(b => b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        /// <summary>A message box's message (Mono's message box draws it, so it is read from its fields).</summary>
+        public static string Message(Form box)
+        {
+            return box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box))
+                .FirstOrDefault(s => !string.IsNullOrEmpty(s) && s != box.Text);
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         /// <summary>The form's control of that name, at any depth.</summary>
