@@ -8,8 +8,7 @@ using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Microsoft.Office.Interop.Word;
-using SmartEdit.Modules;
+using Core.Engine;
 
 namespace SmartEdit
 {
@@ -242,7 +241,7 @@ namespace SmartEdit
 
       //selects the gridview on either the left or right side, and gets object(paragraph) and text
       //to search for
-      Paragraph para = null;
+      ISmartParagraph para = null;
       string strSearch = "";
 
       //selects the gridview on the left side of the task plane.
@@ -636,7 +635,7 @@ namespace SmartEdit
       if (row != -1 && view != null)
       {
         int index = view.GetDataSourceRowIndex(row);
-        Paragraph para = null;
+        ISmartParagraph para = null;
         string strSearch = "";
 
         //left side
@@ -701,7 +700,7 @@ namespace SmartEdit
           // A row counts as stale when its fragment no longer occurs in its paragraph, for example
           // after the writer edits that text. The match is case-sensitive, so "Very" will not
           // match "very".
-          if (para.Range.Text.IndexOf(strSearch) == -1)
+          if (para.Text.IndexOf(strSearch) == -1)
           {
             retVal = true;
           }

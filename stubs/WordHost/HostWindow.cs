@@ -237,7 +237,7 @@ namespace WordHost
                 case ADXRibbonButton button:
                 {
                     // A toggle is drawn as a check box that looks like a button: checked = pressed.
-                    var view = button.ToggleButton ? new CheckBox { Appearance = Appearance.Button, AutoCheck = false } : (ButtonBase)new Button();
+                    var view = button.ToggleButton ? new RibbonToggle { Appearance = Appearance.Button, AutoCheck = false } : (ButtonBase)new RibbonButton();
                     SetUpButton(view, button);
                     view.Click += (s, e) => button.PerformClick();
                     return Bind(button, view, () =>
@@ -252,11 +252,11 @@ namespace WordHost
                 }
                 case ADXRibbonSplitButton split:
                 {
-                    var main = new Button();
+                    var main = new RibbonButton();
                     SetUpButton(main, split);
                     main.Margin = new Padding(0);
                     main.Click += (s, e) => split.PerformClick();
-                    var arrow = new Button { Text = "\u25BE", Width = 20, Margin = new Padding(0), Anchor = AnchorStyles.Top | AnchorStyles.Bottom };
+                    var arrow = new RibbonButton { Text = "\u25BE", Width = 20, Margin = new Padding(0), Anchor = AnchorStyles.Top | AnchorStyles.Bottom };
                     arrow.Click += (s, e) => ShowMenu(arrow, split.Controls.SelectMany(c => c is ADXRibbonMenu m ? m.Controls : (IEnumerable<ADXRibbonCustomControl>)new[] { c }));
                     var box = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(3) };
                     box.Controls.Add(main);
@@ -265,7 +265,7 @@ namespace WordHost
                 }
                 case ADXRibbonMenu menu:
                 {
-                    var view = new Button();
+                    var view = new RibbonButton();
                     SetUpButton(view, menu);
                     view.Click += (s, e) => ShowMenu(view, menu.Controls);
                     return Bind(menu, view, () => { DrawButton(view, menu); view.Text += " \u25BE"; });
@@ -377,6 +377,23 @@ namespace WordHost
                 item.ToolTipText = control.ScreenTip;
                 items.Add(item);
             }
+        }
+    }
+
+    /// <summary>A ribbon button: like Word's, clicking it leaves the keyboard focus where it was.</summary>
+    internal class RibbonButton : Button
+    {
+        public RibbonButton()
+        {
+            SetStyle(ControlStyles.Selectable, false);
+        }
+    }
+
+    internal class RibbonToggle : CheckBox
+    {
+        public RibbonToggle()
+        {
+            SetStyle(ControlStyles.Selectable, false);
         }
     }
 }
