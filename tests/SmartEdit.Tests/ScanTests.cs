@@ -12,7 +12,7 @@ namespace SmartEdit.Tests
     /// </summary>
     public abstract class ScanTests
     {
-        protected static readonly string[] Story =
+        protected internal static readonly string[] Story =
         {
             "She walked to the garden with Tom Baker at the end of the day.",
             "She walked in the garden and the rain fell quickly on the roof.",

@@ -24,7 +24,7 @@ namespace SmartEdit.Tests
         }
 
         /// <summary>Answers every request with one status and body until disposed.</summary>
-        private sealed class LocalServer : IDisposable
+        internal sealed class LocalServer : IDisposable
         {
             private readonly HttpListener Listener = new HttpListener();
 
