@@ -211,9 +211,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 borderStyle = value;
-                base.BorderStyle = value == BorderStyles.NoBorder
-                    ? System.Windows.Forms.BorderStyle.None
-                    : System.Windows.Forms.BorderStyle.FixedSingle;
+                base.BorderStyle = Borders.ToWinForms(value);
             }
         }
 
@@ -308,6 +306,17 @@ namespace DevExpress.XtraEditors
 namespace DevExpress.XtraEditors.Controls
 {
     public enum BorderStyles { Default, NoBorder, Simple }
+
+    internal static class Borders
+    {
+        /// <summary>The WinForms border for a setting: none for NoBorder, else a single line.</summary>
+        internal static System.Windows.Forms.BorderStyle ToWinForms(BorderStyles style)
+        {
+            return style == BorderStyles.NoBorder
+                ? System.Windows.Forms.BorderStyle.None
+                : System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+    }
 
     public enum ButtonPredefines { Down }
 
@@ -475,9 +484,7 @@ namespace DevExpress.XtraEditors.Repository
         protected override void ApplyTo(Control editor)
         {
             base.ApplyTo(editor);
-            ((PictureBox)editor).BorderStyle = BorderStyle == BorderStyles.NoBorder
-                ? System.Windows.Forms.BorderStyle.None
-                : System.Windows.Forms.BorderStyle.FixedSingle;
+            ((PictureBox)editor).BorderStyle = Borders.ToWinForms(BorderStyle);
         }
     }
 }

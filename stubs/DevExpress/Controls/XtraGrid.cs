@@ -8,7 +8,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -25,16 +24,11 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : DataGridView, ISupportInitialize
+    public class GridControl : ListGrid, ISupportInitialize
     {
         private BaseView mainView;
         private object dataSource;
         private int updateCount;
-
-        public GridControl()
-        {
-            CellText.SetUp(this);
-        }
 
         /// <summary>The bound list; the same object is returned. Null clears the grid.</summary>
         public new object DataSource
@@ -62,9 +56,6 @@ namespace DevExpress.XtraGrid
         public IDXMenuManager MenuManager { get; set; }
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
 
-        /// <summary>True while rows are being rebuilt; current-cell changes then are not the user's.</summary>
-        internal bool Filling { get; set; }
-
         internal bool IsUpdating
         {
             get { return updateCount > 0; }
@@ -83,23 +74,14 @@ namespace DevExpress.XtraGrid
             if (updateCount == 0) mainView?.OnEndUpdate();
         }
 
-        protected override void OnCurrentCellChanged(EventArgs e)
+        internal override void OnUserFocusedRow(int row)
         {
-            base.OnCurrentCellChanged(e);
-            if (!Filling && CurrentCell != null) mainView?.OnUserFocusedRow(CurrentCell.RowIndex);
+            mainView?.OnUserFocusedRow(row);
         }
 
         protected override void OnHandleCreated(EventArgs e)
         {
-            Filling = true;
-            try
-            {
-                base.OnHandleCreated(e);
-            }
-            finally
-            {
-                Filling = false;
-            }
+            base.OnHandleCreated(e);
             mainView?.OnHandleCreated();
         }
 
@@ -135,6 +117,13 @@ namespace DevExpress.XtraGrid
         private static readonly Dictionary<string, PropertyInfo> Properties = new Dictionary<string, PropertyInfo>();
         private static Encoding ansi;
 
+        /// <summary>The RTF control words that stand for one character.</summary>
+        private static readonly Dictionary<string, char> Symbols = new Dictionary<string, char>
+        {
+            { "emdash", '\u2014' }, { "endash", '\u2013' }, { "lquote", '\u2018' },
+            { "rquote", '\u2019' }, { "ldblquote", '\u201c' }, { "rdblquote", '\u201d' },
+        };
+
         /// <summary>A read-only, single-row-select DataGridView without row headers.</summary>
         internal static void SetUp(DataGridView grid)
         {
@@ -155,14 +144,16 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// A text column. A column with a maximum width keeps a fixed width; the others share the
-        /// rest of the width in proportion to their widths.
+        /// The text column showing a grid or tree-list column. A column with a maximum width keeps a
+        /// fixed width; the others share the rest of the width in proportion to their widths.
         /// </summary>
-        internal static DataGridViewColumn MakeColumn(string caption, int width, int minWidth, int maxWidth,
-            AppearanceObject cell, AppearanceObject header)
+        internal static DataGridViewColumn MakeColumn(ListColumn shown, int minWidth, AppearanceObject header)
         {
+            int width = shown.Width;
+            int maxWidth = shown.MaxWidth;
+            AppearanceObject cell = shown.AppearanceCell;
             var column = new DataGridViewTextBoxColumn();
-            column.HeaderText = caption;
+            column.HeaderText = shown.Caption ?? shown.FieldName;
             column.SortMode = DataGridViewColumnSortMode.NotSortable;
             column.ReadOnly = true;
             column.MinimumWidth = Math.Max(2, minWidth);
@@ -321,24 +312,6 @@ namespace DevExpress.XtraGrid
                         case "cell":
                             if (!skipping) text.Append(' ');
                             break;
-                        case "emdash":
-                            Emit(text, '\u2014', skipping, ref toSkip);
-                            break;
-                        case "endash":
-                            Emit(text, '\u2013', skipping, ref toSkip);
-                            break;
-                        case "lquote":
-                            Emit(text, '\u2018', skipping, ref toSkip);
-                            break;
-                        case "rquote":
-                            Emit(text, '\u2019', skipping, ref toSkip);
-                            break;
-                        case "ldblquote":
-                            Emit(text, '\u201c', skipping, ref toSkip);
-                            break;
-                        case "rdblquote":
-                            Emit(text, '\u201d', skipping, ref toSkip);
-                            break;
                         case "uc":
                             if (hasNumber) unicodeSkip = number;
                             break;
@@ -359,6 +332,10 @@ namespace DevExpress.XtraGrid
                         case "rsidtbl":
                         case "generator":
                             skipping = true;
+                            break;
+                        default:
+                            char symbol;
+                            if (Symbols.TryGetValue(word, out symbol)) Emit(text, symbol, skipping, ref toSkip);
                             break;
                     }
                 }
@@ -406,86 +383,18 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     /// <summary>A grid column: the element property FieldName, shown under Caption while Visible.</summary>
-    public class GridColumn
+    public class GridColumn : ListColumn
     {
-        private string caption;
-        private string fieldName;
-        private bool visible;
-        private int visibleIndex = -1;
-        private int width = 75;
-        private int maxWidth;
-
-        internal GridView View { get; set; }
-
-        public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
         public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
-        public string Name { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public UnboundColumnType UnboundType { get; set; }
-
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; Changed(); }
-        }
-
-        public string FieldName
-        {
-            get { return fieldName; }
-            set { fieldName = value; Changed(); }
-        }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; Changed(); }
-        }
-
-        public int VisibleIndex
-        {
-            get { return visibleIndex; }
-            set { visibleIndex = value; Changed(); }
-        }
-
-        public int Width
-        {
-            get { return width; }
-            set { width = value; Changed(); }
-        }
-
-        public int MaxWidth
-        {
-            get { return maxWidth; }
-            set { maxWidth = value; Changed(); }
-        }
-
-        private void Changed()
-        {
-            View?.OnColumnsChanged();
-        }
     }
 
-    public class GridColumnCollection : Collection<GridColumn>
+    public class GridColumnCollection : ListColumnCollection<GridColumn>
     {
-        private readonly GridView view;
-
         internal GridColumnCollection(GridView view)
+            : base(view.OnColumnsChanged)
         {
-            this.view = view;
-        }
-
-        public void AddRange(GridColumn[] columns)
-        {
-            foreach (GridColumn column in columns) Items.Add(column);
-            foreach (GridColumn column in columns) column.View = view;
-            view.OnColumnsChanged();
-        }
-
-        protected override void InsertItem(int index, GridColumn item)
-        {
-            base.InsertItem(index, item);
-            item.View = view;
-            view.OnColumnsChanged();
         }
     }
 }
@@ -744,9 +653,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo CalcHitInfo(Point point)
         {
             var info = new GridHitInfo();
-            if (GridControl == null) return info;
-            DataGridView.HitTestInfo hit = GridControl.HitTest(point.X, point.Y);
-            if (hit.RowIndex >= 0 && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
+            DataGridView.HitTestInfo hit = GridControl?.RowHit(point);
+            if (hit != null)
             {
                 info.InRow = true;
                 info.InRowCell = hit.Type == DataGridViewHitTestType.Cell;
@@ -774,11 +682,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 grid.Columns.Clear();
-                foreach (GridColumn column in VisibleColumns())
-                {
-                    grid.Columns.Add(CellText.MakeColumn(column.Caption ?? column.FieldName, column.Width, 0,
-                        column.MaxWidth, column.AppearanceCell, column.AppearanceHeader));
-                }
+                foreach (GridColumn column in Columns.VisibleInOrder())
+                    grid.Columns.Add(CellText.MakeColumn(column, 0, column.AppearanceHeader));
                 if (ColumnPanelRowHeight > 0) grid.ColumnHeadersHeight = ColumnPanelRowHeight;
                 if (RowHeight > 0) grid.RowTemplate.Height = CellText.RowHeightFor(grid, RowHeight);
             }
@@ -810,11 +715,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             SyncCurrentCell();
         }
 
-        private List<GridColumn> VisibleColumns()
-        {
-            return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex).ToList();
-        }
-
         /// <summary>
         /// Rebuilds the rows from the bound list. A new list focuses its first row; otherwise the
         /// focused index stays, moved back inside the list when the list got shorter.
@@ -833,7 +733,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             pendingReset = false;
 
             IList list = CellText.AsList(grid.DataSource);
-            List<GridColumn> columns = VisibleColumns();
+            List<GridColumn> columns = Columns.VisibleInOrder();
             int oldFocused = focused;
             object oldRecord = focusedRecord;
             grid.Filling = true;
@@ -876,30 +776,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Puts the grid's current cell and selection on the focused row.</summary>
         private void SyncCurrentCell()
         {
-            GridControl grid = GridControl;
-            if (grid == null) return;
-            bool filling = grid.Filling;
-            grid.Filling = true;
-            try
-            {
-                if (focused >= 0 && focused < grid.Rows.Count && grid.Columns.Count > 0)
-                {
-                    grid.CurrentCell = grid.Rows[focused].Cells[0];
-                    grid.ClearSelection();
-                    grid.Rows[focused].Selected = true;
-                }
-                else if (grid.Rows.Count == 0)
-                {
-                    grid.CurrentCell = null;
-                }
-            }
-            catch (InvalidOperationException)
-            {
-            }
-            finally
-            {
-                grid.Filling = filling;
-            }
+            GridControl?.SelectRow(focused);
         }
 
         private void RaiseFocusedRowChanged()

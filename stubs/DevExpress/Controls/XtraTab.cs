@@ -4,12 +4,12 @@
 // control); HeaderButtons = Close shows a small close button at the header's right end, which
 // raises HeaderButtonClick. (A TabControl holds only pages, so that button sits on the parent.)
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -53,9 +53,8 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>All pages of the control in order, hidden ones included.</summary>
-    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
+    public class XtraTabPageCollection : OwnedList<XtraTabPage>
     {
-        private readonly List<XtraTabPage> pages = new List<XtraTabPage>();
         private readonly XtraTabControl owner;
 
         internal XtraTabPageCollection(XtraTabControl owner)
@@ -63,22 +62,12 @@ namespace DevExpress.XtraTab
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return pages.Count; }
-        }
-
-        public XtraTabPage this[int index]
-        {
-            get { return pages[index]; }
-        }
-
         public void AddRange(XtraTabPage[] items)
         {
             foreach (XtraTabPage page in items)
             {
                 page.Owner = owner;
-                pages.Add(page);
+                Items.Add(page);
             }
             owner.SyncPages();
         }
@@ -86,24 +75,14 @@ namespace DevExpress.XtraTab
         /// <summary>Moves a page to a position in the order.</summary>
         public void Move(int index, XtraTabPage page)
         {
-            if (!pages.Remove(page)) return;
-            pages.Insert(Math.Max(0, Math.Min(index, pages.Count)), page);
+            if (!Items.Remove(page)) return;
+            Items.Insert(Math.Max(0, Math.Min(index, Items.Count)), page);
             owner.SyncPages();
         }
 
         internal int IndexOf(XtraTabPage page)
         {
-            return pages.IndexOf(page);
-        }
-
-        public IEnumerator<XtraTabPage> GetEnumerator()
-        {
-            return pages.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            return Items.IndexOf(page);
         }
     }
 

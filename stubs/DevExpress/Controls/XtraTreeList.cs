@@ -8,11 +8,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -127,19 +127,17 @@ namespace DevExpress.XtraTreeList
         public bool ShowVertLines { get; set; } = true;
     }
 
-    public class TreeList : DataGridView, ISupportInitialize
+    public class TreeList : ListGrid, ISupportInitialize
     {
         private object dataSource;
         private TreeListNode focusedNode;
         private BorderStyles borderStyle;
         private bool initializing;
-        private bool filling;
         private int rowHeight;
         private bool fitPending;
 
         public TreeList()
         {
-            CellText.SetUp(this);
             Columns = new TreeListColumnCollection(this);
             Nodes = new TreeListNodes(this);
             Selection = new TreeListMultiSelection(this);
@@ -176,9 +174,7 @@ namespace DevExpress.XtraTreeList
             set
             {
                 borderStyle = value;
-                base.BorderStyle = value == BorderStyles.NoBorder
-                    ? System.Windows.Forms.BorderStyle.None
-                    : System.Windows.Forms.BorderStyle.FixedSingle;
+                base.BorderStyle = Borders.ToWinForms(value);
             }
         }
 
@@ -213,10 +209,8 @@ namespace DevExpress.XtraTreeList
         public TreeListHitInfo CalcHitInfo(Point point)
         {
             var info = new TreeListHitInfo();
-            HitTestInfo hit = HitTest(point.X, point.Y);
-            if (hit.RowIndex >= 0 && hit.RowIndex < Nodes.Count &&
-                (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
-                info.Node = Nodes[hit.RowIndex];
+            HitTestInfo hit = RowHit(point);
+            if (hit != null && hit.RowIndex < Nodes.Count) info.Node = Nodes[hit.RowIndex];
             return info;
         }
 
@@ -236,7 +230,7 @@ namespace DevExpress.XtraTreeList
         public void RefreshNode(TreeListNode node)
         {
             if (node == null || node.Tree != this || node.Index >= Rows.Count) return;
-            List<TreeListColumn> columns = VisibleColumns();
+            List<TreeListColumn> columns = Columns.VisibleInOrder();
             for (int i = 0; i < columns.Count && i < base.Columns.Count; i++)
                 Rows[node.Index].Cells[i].Value = node.GetText(columns[i]);
             FitRows(new[] { Rows[node.Index] });
@@ -255,16 +249,16 @@ namespace DevExpress.XtraTreeList
         {
             if (base.Columns.Count > 0)
             {
-                filling = true;
+                Filling = true;
                 try
                 {
-                    DataGridViewRow row = MakeRow(node, VisibleColumns());
+                    DataGridViewRow row = MakeRow(node, Columns.VisibleInOrder());
                     Rows.Add(row);
                     FitRows(new[] { row });
                 }
                 finally
                 {
-                    filling = false;
+                    Filling = false;
                 }
             }
             if (focusedNode == null) FocusNode(node);
@@ -272,14 +266,14 @@ namespace DevExpress.XtraTreeList
 
         internal void ClearRows()
         {
-            filling = true;
+            Filling = true;
             try
             {
                 Rows.Clear();
             }
             finally
             {
-                filling = false;
+                Filling = false;
             }
             focusedNode = null;
         }
@@ -287,15 +281,12 @@ namespace DevExpress.XtraTreeList
         internal void OnColumnsChanged()
         {
             if (initializing) return;
-            filling = true;
+            Filling = true;
             try
             {
                 base.Columns.Clear();
-                foreach (TreeListColumn column in VisibleColumns())
-                {
-                    base.Columns.Add(CellText.MakeColumn(column.Caption ?? column.FieldName, column.Width,
-                        column.MinWidth, column.MaxWidth, column.AppearanceCell, null));
-                }
+                foreach (TreeListColumn column in Columns.VisibleInOrder())
+                    base.Columns.Add(CellText.MakeColumn(column, column.MinWidth, null));
                 ColumnHeadersVisible = OptionsView.ShowColumns;
                 CellBorderStyle = OptionsView.ShowHorzLines
                     ? (OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single : DataGridViewCellBorderStyle.SingleHorizontal)
@@ -303,32 +294,21 @@ namespace DevExpress.XtraTreeList
             }
             finally
             {
-                filling = false;
+                Filling = false;
             }
             ApplyRowHeight();
             FillRows();
             SyncCurrentCell();
         }
 
-        protected override void OnCurrentCellChanged(EventArgs e)
+        internal override void OnUserFocusedRow(int row)
         {
-            base.OnCurrentCellChanged(e);
-            if (filling || CurrentCell == null) return;
-            int row = CurrentCell.RowIndex;
             if (row >= 0 && row < Nodes.Count) FocusNode(Nodes[row]);
         }
 
         protected override void OnHandleCreated(EventArgs e)
         {
-            filling = true;
-            try
-            {
-                base.OnHandleCreated(e);
-            }
-            finally
-            {
-                filling = false;
-            }
+            base.OnHandleCreated(e);
             if (fitPending) FitAllRows();
             SyncCurrentCell();
         }
@@ -367,7 +347,7 @@ namespace DevExpress.XtraTreeList
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
         {
             base.OnColumnWidthChanged(e);
-            if (filling || fitPending || rowHeight > 0) return;
+            if (Filling || fitPending || rowHeight > 0) return;
             fitPending = true;
             if (IsHandleCreated) BeginInvoke((Action)FitAllRows);
         }
@@ -376,11 +356,6 @@ namespace DevExpress.XtraTreeList
         {
             fitPending = false;
             FitRows(Rows.Cast<DataGridViewRow>());
-        }
-
-        private List<TreeListColumn> VisibleColumns()
-        {
-            return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex).ToList();
         }
 
         private DataGridViewRow MakeRow(TreeListNode node, List<TreeListColumn> columns)
@@ -393,19 +368,19 @@ namespace DevExpress.XtraTreeList
 
         private void FillRows()
         {
-            filling = true;
+            Filling = true;
             try
             {
                 Rows.Clear();
                 if (base.Columns.Count == 0) return;
-                List<TreeListColumn> columns = VisibleColumns();
+                List<TreeListColumn> columns = Columns.VisibleInOrder();
                 DataGridViewRow[] rows = Nodes.Select(n => MakeRow(n, columns)).ToArray();
                 Rows.AddRange(rows);
                 FitRows(rows);
             }
             finally
             {
-                filling = false;
+                Filling = false;
             }
         }
 
@@ -433,28 +408,7 @@ namespace DevExpress.XtraTreeList
         /// <summary>Puts the grid's current cell and selection on the focused node's row.</summary>
         private void SyncCurrentCell()
         {
-            bool wasFilling = filling;
-            filling = true;
-            try
-            {
-                if (focusedNode != null && focusedNode.Index < Rows.Count && base.Columns.Count > 0)
-                {
-                    CurrentCell = Rows[focusedNode.Index].Cells[0];
-                    ClearSelection();
-                    Rows[focusedNode.Index].Selected = true;
-                }
-                else if (Rows.Count == 0)
-                {
-                    CurrentCell = null;
-                }
-            }
-            catch (InvalidOperationException)
-            {
-            }
-            finally
-            {
-                filling = wasFilling;
-            }
+            SelectRow(focusedNode != null ? focusedNode.Index : -1);
         }
 
         void ISupportInitialize.BeginInit()
@@ -485,94 +439,27 @@ namespace DevExpress.XtraTreeList.Columns
     }
 
     /// <summary>A tree-list column: the element property FieldName, shown while Visible.</summary>
-    public class TreeListColumn
+    public class TreeListColumn : ListColumn
     {
-        private string caption;
-        private string fieldName;
-        private bool visible;
-        private int visibleIndex = -1;
-        private int width = 75;
         private int minWidth;
-        private int maxWidth;
 
-        internal TreeList Tree { get; set; }
-
-        public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
         public RepositoryItem ColumnEdit { get; set; }
         public FixedStyle Fixed { get; set; }
-        public string Name { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; Changed(); }
-        }
-
-        public string FieldName
-        {
-            get { return fieldName; }
-            set { fieldName = value; Changed(); }
-        }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; Changed(); }
-        }
-
-        public int VisibleIndex
-        {
-            get { return visibleIndex; }
-            set { visibleIndex = value; Changed(); }
-        }
-
-        public int Width
-        {
-            get { return width; }
-            set { width = value; Changed(); }
-        }
 
         public int MinWidth
         {
             get { return minWidth; }
             set { minWidth = value; Changed(); }
         }
-
-        public int MaxWidth
-        {
-            get { return maxWidth; }
-            set { maxWidth = value; Changed(); }
-        }
-
-        private void Changed()
-        {
-            Tree?.OnColumnsChanged();
-        }
     }
 
-    public class TreeListColumnCollection : Collection<TreeListColumn>
+    public class TreeListColumnCollection : ListColumnCollection<TreeListColumn>
     {
-        private readonly TreeList tree;
-
         internal TreeListColumnCollection(TreeList tree)
+            : base(tree.OnColumnsChanged)
         {
-            this.tree = tree;
-        }
-
-        public void AddRange(TreeListColumn[] columns)
-        {
-            foreach (TreeListColumn column in columns) Items.Add(column);
-            foreach (TreeListColumn column in columns) column.Tree = tree;
-            tree.OnColumnsChanged();
-        }
-
-        protected override void InsertItem(int index, TreeListColumn item)
-        {
-            base.InsertItem(index, item);
-            item.Tree = tree;
-            tree.OnColumnsChanged();
         }
     }
 }
@@ -635,9 +522,8 @@ namespace DevExpress.XtraTreeList.Nodes
     }
 
     /// <summary>The nodes of a TreeList in display order.</summary>
-    public class TreeListNodes : IEnumerable<TreeListNode>
+    public class TreeListNodes : OwnedList<TreeListNode>
     {
-        private readonly List<TreeListNode> nodes = new List<TreeListNode>();
         private readonly TreeList tree;
 
         internal TreeListNodes(TreeList tree)
@@ -645,21 +531,11 @@ namespace DevExpress.XtraTreeList.Nodes
             this.tree = tree;
         }
 
-        public int Count
-        {
-            get { return nodes.Count; }
-        }
-
-        public TreeListNode this[int index]
-        {
-            get { return nodes[index]; }
-        }
-
         /// <summary>Adds an unbound node; an object[] argument gives its values column by column.</summary>
         public TreeListNode Add(object nodeData)
         {
-            var node = new TreeListNode(tree, nodes.Count, null);
-            nodes.Add(node);
+            var node = new TreeListNode(tree, Items.Count, null);
+            Items.Add(node);
             object[] values = nodeData as object[];
             if (values != null)
             {
@@ -671,24 +547,14 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void Clear()
         {
-            nodes.Clear();
+            Items.Clear();
             tree.ClearRows();
         }
 
         internal void Reset(IList records)
         {
-            nodes.Clear();
-            for (int i = 0; i < records.Count; i++) nodes.Add(new TreeListNode(tree, i, records[i]));
-        }
-
-        public IEnumerator<TreeListNode> GetEnumerator()
-        {
-            return nodes.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            Items.Clear();
+            for (int i = 0; i < records.Count; i++) Items.Add(new TreeListNode(tree, i, records[i]));
         }
     }
 }
