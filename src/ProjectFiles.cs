@@ -352,32 +352,7 @@ namespace SmartEdit
 
                 if (sCurFile.Length > 0)
                 {
-                    if (Active == SE_SCANS.WORDS)
-                        GLS.CopyLists(List, IgWords);
-                    else if (Active == SE_SCANS.PHRASES)
-                        GLS.CopyLists(List, IgPhrases);
-                    else if (Active == SE_SCANS.ADVERBS)
-                        GLS.CopyLists(List, IgAdverbs);
-                    else if (Active == SE_SCANS.HOMONYM)
-                        GLS.CopyLists(List, IgMisused);
-                    else if (Active == SE_SCANS.CLICHES)
-                        GLS.CopyLists(List, IgCliches);
-                    else if (Active == SE_SCANS.REDUNDENCIES)
-                        GLS.CopyLists(List, IgRedundancies);
-                    else if (Active == SE_SCANS.PROPER_NOUNS)
-                        GLS.CopyLists(List, IgProperNouns);
-                    else if (Active == SE_SCANS.ACRONYMS)
-                        GLS.CopyLists(List, IgAcronyms);
-                    else if (Active == SE_SCANS.PROFANITY)
-                        GLS.CopyLists(List, IgProfanity);
-                    else if (Active == SE_SCANS.FOREIGN)
-                        GLS.CopyLists(List, IgForeignWords);
-                    else if (Active == SE_SCANS.TAGS)
-                        GLS.CopyLists(List, IgTags);
-                    else if (Active == SE_SCANS.SENTENCESTARTER)
-                        GLS.CopyLists(List, IgSentenceStarts);
-                    else if (Active == SE_SCANS.MONITERED)
-                        GLS.CopyLists(List, MonitoredWords);
+                    GLS.CopyLists(List, ListFor(Active));
 
                     GLS.WriteFile(List, ListsFolder + sCurFile);
                 }
@@ -394,34 +369,7 @@ namespace SmartEdit
             string sCurFile = GetFileForList(listType);
             if (sCurFile.Length > 0)
             {
-                List<string> List = null;
-
-                if (listType == SE_SCANS.WORDS)
-                    List = IgWords;
-                else if (listType == SE_SCANS.PHRASES)
-                    List = IgPhrases;
-                else if (listType == SE_SCANS.ADVERBS)
-                    List = IgAdverbs;
-                else if (listType == SE_SCANS.HOMONYM)
-                    List = IgMisused;
-                else if (listType == SE_SCANS.CLICHES)
-                    List = IgCliches;
-                else if (listType == SE_SCANS.REDUNDENCIES)
-                    List = IgRedundancies;
-                else if (listType == SE_SCANS.PROPER_NOUNS)
-                    List = IgProperNouns;
-                else if (listType == SE_SCANS.ACRONYMS)
-                    List = IgAcronyms;
-                else if (listType == SE_SCANS.PROFANITY)
-                    List = IgProfanity;
-                else if (listType == SE_SCANS.FOREIGN)
-                    List = IgForeignWords;
-                else if (listType == SE_SCANS.TAGS)
-                    List = IgTags;
-                else if (listType == SE_SCANS.SENTENCESTARTER)
-                    List = IgSentenceStarts;
-                else if (listType == SE_SCANS.MONITERED)
-                    List = MonitoredWords;
+                List<string> List = ListFor(listType);
 
                 if (List != null && List.IndexOf(value) == -1)
                 {
