@@ -3,7 +3,8 @@
 // It opens the text file as the active document of the Word stand-in, creates the add-in module as
 // Word would (loads SmartEdit.dll from its folder, creates the ADXAddinModule whose [ProgId] is
 // "SmartEdit.AddinModule", connects it: HostApplication set, AddinInitialize raised), draws the
-// module's ribbon tab at the top (redrawn when a ribbon control changes; clicks go to the control),
+// module's ribbon tab at the top (redrawn when a ribbon control changes; clicks go to the control,
+// and an exception the add-in raises from one is reported on standard error, as Word reports it),
 // shows the document with Word's selection highlighted, hosts the task pane docked right in the
 // document area, and raises Quit when the window closes. Tests use HostWindow.Start(path) without a
 // message loop.
@@ -239,7 +240,7 @@ namespace WordHost
                     // A toggle is drawn as a check box that looks like a button: checked = pressed.
                     var view = button.ToggleButton ? new RibbonToggle { Appearance = Appearance.Button, AutoCheck = false } : (ButtonBase)new RibbonButton();
                     SetUpButton(view, button);
-                    view.Click += (s, e) => button.PerformClick();
+                    view.Click += (s, e) => Dispatch(button.PerformClick);
                     return Bind(button, view, () =>
                     {
                         DrawButton(view, button);
@@ -255,7 +256,7 @@ namespace WordHost
                     var main = new RibbonButton();
                     SetUpButton(main, split);
                     main.Margin = new Padding(0);
-                    main.Click += (s, e) => split.PerformClick();
+                    main.Click += (s, e) => Dispatch(split.PerformClick);
                     var arrow = new RibbonButton { Text = "\u25BE", Width = 20, Margin = new Padding(0), Anchor = AnchorStyles.Top | AnchorStyles.Bottom };
                     arrow.Click += (s, e) => ShowMenu(arrow, split.Controls.SelectMany(c => c is ADXRibbonMenu m ? m.Controls : (IEnumerable<ADXRibbonCustomControl>)new[] { c }));
                     var box = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(3) };
@@ -279,6 +280,22 @@ namespace WordHost
                     var label = new Label { AutoSize = true, Margin = new Padding(3, 6, 3, 3) };
                     return Bind(control, label, () => label.Text = control.Caption);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A ribbon click, as Word dispatches it: an exception the add-in raises is written to standard
+        /// error as the host's add-in error report, and the window carries on.
+        /// </summary>
+        private static void Dispatch(Action click)
+        {
+            try
+            {
+                click();
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("WordHost: the add-in raised an exception in a ribbon event handler: " + ex);
             }
         }
 
@@ -314,7 +331,7 @@ namespace WordHost
             bool drawing = false;
             combo.SelectedIndexChanged += (s, e) =>
             {
-                if (!drawing) dropDown.PerformSelect(combo.SelectedIndex);
+                if (!drawing) Dispatch(() => dropDown.PerformSelect(combo.SelectedIndex));
             };
             return Bind(dropDown, box, () =>
             {
@@ -363,10 +380,10 @@ namespace WordHost
                         item = sub;
                         break;
                     case ADXRibbonButton button:
-                        item = new ToolStripMenuItem(button.Caption, ImageOf(button), (s, e) => button.PerformClick()) { Checked = button.Pressed };
+                        item = new ToolStripMenuItem(button.Caption, ImageOf(button), (s, e) => Dispatch(button.PerformClick)) { Checked = button.Pressed };
                         break;
                     case ADXRibbonSplitButton split:
-                        item = new ToolStripMenuItem(split.Caption, ImageOf(split), (s, e) => split.PerformClick());
+                        item = new ToolStripMenuItem(split.Caption, ImageOf(split), (s, e) => Dispatch(split.PerformClick));
                         break;
                     default:
                         item = new ToolStripLabel(control.Caption);
