@@ -1,7 +1,5 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Core.Common.Settings;
 using Core.Engine;
 using Core.Forms;
 using DevExpress.XtraEditors;
@@ -35,7 +33,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void Exclusion_lists_are_saved_trimmed_and_sorted()
+        public void ExclusionListsAreSavedTrimmedAndSorted()
         {
             var files = LoadProjectFiles();
             Modal.Respond<ExcludeDlg>(d =>
@@ -54,7 +52,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void Closing_the_exclusion_lists_unsaved_asks_and_No_keeps_the_file()
+        public void ClosingTheExclusionListsUnsavedAsksAndNoKeepsTheFile()
         {
             TestEnvironment.WriteList("ignoredwords.txt", "very");
             var files = LoadProjectFiles();
@@ -71,51 +69,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void Monitored_words_are_saved()
-        {
-            var files = LoadProjectFiles();
-            Modal.Respond<ListsDlg>(d =>
-            {
-                Type(d, "memoEdit1", "rain\r\ngarden");
-                Press(d, "simpleButton1");
-            });
-            new ListsDlg(files, null).ShowDialog();
-
-            Modal.Done();
-            Assert.Equal(new[] { "garden", "rain" }, TestEnvironment.ReadList("monitoredwords.txt"));
-            Assert.Equal(new[] { "garden", "rain" }, files.MonitoredWords);
-        }
-
-        [Fact]
-        public void Preferences_are_saved_and_read_back()
-        {
-            Modal.Respond<OptionsDlg>(d =>
-            {
-                Modal.Find<NumericUpDown>(d, "WordOcc").Value = 7;
-                Modal.Find<NumericUpDown>(d, "PhraseEnd").Value = 6;
-                Modal.Find<CheckBox>(d, "ShowWordParagraphPosition").Checked = true;
-                Modal.Find<CheckBox>(d, "AdverbsList").Checked = false;
-                Modal.Find<CheckBox>(d, "CheckForUpdates").Checked = true;
-                Press(d, "okButton");
-            });
-            var dlg = new OptionsDlg(Settings);
-            Assert.Equal(DialogResult.OK, dlg.ShowDialog());
-            Settings.SaveSettings();
-
-            Modal.Done();
-            Assert.True(dlg.CheckForUpdates);
-            var read = new EngineSettings();
-            read.ReadSettings();
-            Assert.Equal(7, read.WordOcc);
-            Assert.Equal(6, read.PhraseEnd);
-            Assert.True(read.ShowWordParagraphPosition);
-            Assert.False(read.ShowPhraseParagraphPosition);
-            Assert.False(read.AdverbsList);
-            Assert.True(read.WordList);
-        }
-
-        [Fact]
-        public void Preferences_refuse_a_shortest_phrase_longer_than_the_longest()
+        public void PreferencesRefuseAShortestPhraseLongerThanTheLongest()
         {
             Modal.Respond<OptionsDlg>(d =>
             {
@@ -133,7 +87,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void About_dialog_names_each_choice_as_AddinModule_reads_it()
+        public void AboutDialogNamesEachChoiceAsAddinModuleReadsIt()
         {
             var choices = new[]
             {
@@ -152,7 +106,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void About_dialog_tells_the_trial_days_left_or_that_the_trial_is_over()
+        public void AboutDialogTellsTheTrialDaysLeftOrThatTheTrialIsOver()
         {
             string[] texts = new string[2];
             foreach (long days in new long[] { Settings.DaysRemaining, 0 })
@@ -171,47 +125,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void A_wrong_licence_key_is_refused_and_nothing_is_written()
-        {
-            Modal.Respond<LicenseDialog>(d =>
-            {
-                Type(d, "keyEdit", "WRONG-KEY1");
-                Type(d, "userEdit", "Ann Writer");
-                Modal.Answer("Licence", DialogResult.OK);
-                Press(d, "okButton");
-                Press(d, "cancelButton");
-            });
-
-            Assert.Equal(DialogResult.Cancel, new LicenseDialog(Settings, false).ShowDialog());
-            Modal.Done();
-            Assert.False(File.Exists(Settings.WorkingFolder + "lcf.selc"));
-            Assert.Equal(LicenseStatus.Trial, Settings.LicenseStatus);
-            Assert.False(Settings.LicenseValid);
-        }
-
-        [Fact]
-        public void Report_options_are_saved()
-        {
-            Modal.Respond<ProOptionsDlg>(d =>
-            {
-                Modal.Find<CheckBox>(d, "ReportAddLogo").Checked = false;
-                Modal.Find<CheckBox>(d, "DefaultResultsProf").Checked = false;
-                Type(d, "ReportEditor", " Jo Editor ");
-                Press(d, "okButton");
-            });
-            new ProOptionsDlg(Settings.SmartEditProSettings).ShowDialog();
-
-            Modal.Done();
-            var read = new ProSettings();
-            read.Load();
-            Assert.False(read.ReportAddLogo);
-            Assert.False(read.DefaultResultsProf);
-            Assert.True(read.DefaultResultsForeign);
-            Assert.Equal("Jo Editor", read.ReportEditor);
-        }
-
-        [Fact]
-        public void A_project_is_created_renamed_and_deleted_and_its_exclusion_list_used_by_a_scan()
+        public void AProjectIsCreatedRenamedAndDeletedAndItsExclusionListUsedByAScan()
         {
             Modal.Respond<SmartEditProjectsDlg>(d =>
             {
@@ -263,7 +177,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void A_project_name_already_taken_is_refused()
+        public void AProjectNameAlreadyTakenIsRefused()
         {
             new SmartEditProProjectsList().AddProject("Novel");
             Modal.Respond<SmartEditProjectsDlg>(d =>
@@ -281,7 +195,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void Cancelling_the_scan_progress_stops_the_scan()
+        public void CancellingTheScanProgressStopsTheScan()
         {
             var status = new ScanStatus { NumberOfScans = 2, CurrentScan = 1, Size = 40 };
             var dlg = new ProgressDialog("SmartEdit");

@@ -9,7 +9,7 @@ namespace SmartEdit.Tests
     public class ProjectTests
     {
         [Fact]
-        public void Exclusions_go_to_their_own_list_and_a_scan_loads_both()
+        public void ExclusionsGoToTheirOwnListAndAScanLoadsBoth()
         {
             TestEnvironment.Reset();
             TestEnvironment.WriteList("ignoredwords.txt", "very");

@@ -290,7 +290,7 @@ namespace SmartEdit.Tests
         {
             Modal.Run(() => Click("monitoredButton"), f =>
             {
-                Modal.Find<Control>(f, "memoEdit1").Text = "garden\r\nrain";
+                Modal.Find<Control>(f, "memoEdit1").Text = "rain\r\ngarden";
                 Modal.Click(f, "OK");
             });
             Assert.Equal(new[] { "garden", "rain" }, TestEnvironment.ReadList("monitoredwords.txt"));
@@ -307,16 +307,24 @@ namespace SmartEdit.Tests
         public void PreferencesAreSavedAndThePaneShowsPositions()
         {
             Scan("adxRibbonButton4");
+            string message = null;
             Modal.Run(() => Click("prefsButton"), f =>
             {
                 Modal.Find<CheckBox>(f, "ShowWordParagraphPosition").Checked = true;
                 Modal.Find<NumericUpDown>(f, "WordOcc").Value = 3;
+                Modal.Find<CheckBox>(f, "CheckForUpdates").Checked = true;
                 Modal.Click(Modal.Find<Control>(f, "okButton"));
+            }, box =>
+            {
+                message = Modal.Message(box);
+                Modal.Click(box, "OK");
             });
             Assert.True(InPane<DevExpress.XtraTreeList.Columns.TreeListColumn>("treeListColumn16").Visible);
-            string saved = File.ReadAllText(Module.Settings.WorkingFolder + "settings.dat");
-            Assert.Contains("wordocc=3", saved);
-            Assert.Contains("showwordparagraphposition=true", saved);
+            var saved = new EngineSettings();
+            saved.ReadSettings();
+            Assert.Equal(3, saved.WordOcc);
+            Assert.True(saved.ShowWordParagraphPosition);
+            Assert.Equal("Unable to check for updates at this time.", message);
         }
 
         [Fact]
@@ -421,11 +429,13 @@ namespace SmartEdit.Tests
             Modal.Run(() => Click("adxRibbonButton31"), options =>
             {
                 Modal.Find<CheckBox>(options, "ReportAddStartPage").Checked = false;
+                Modal.Find<Control>(options, "ReportEditor").Text = " Jo Editor ";
                 Modal.Click(Modal.Find<Control>(options, "okButton"));
             });
             var saved = new Core.Common.Settings.ProSettings();
             saved.Load();
             Assert.False(saved.ReportAddStartPage);
+            Assert.Equal("Jo Editor", saved.ReportEditor);
         }
 
         [Fact]

@@ -73,7 +73,7 @@ namespace SmartEdit.Tests
         [Theory]
         [InlineData("9.1", true)]
         [InlineData("8", false)]
-        public void A_newer_version_is_offered_and_the_same_one_is_not(string latest, bool offered)
+        public void ANewerVersionIsOfferedAndTheSameOneIsNot(string latest, bool offered)
         {
             using (var server = new LocalServer(HttpStatusCode.OK, "{\"LatestVersion\":\"" + latest + "\",\"DownloadURL\":\"http://127.0.0.1/get\"}"))
             {
@@ -86,7 +86,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void A_failing_server_gives_no_answer()
+        public void AFailingServerGivesNoAnswer()
         {
             using (var server = new LocalServer(HttpStatusCode.InternalServerError, "{}"))
             {
@@ -96,7 +96,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void An_answer_that_is_not_json_gives_no_answer()
+        public void AnAnswerThatIsNotJsonGivesNoAnswer()
         {
             using (var server = new LocalServer(HttpStatusCode.OK, "<html>maintenance</html>"))
             {
@@ -106,7 +106,7 @@ namespace SmartEdit.Tests
         }
 
         [Fact]
-        public void The_address_is_kept_when_the_settings_are_saved()
+        public void TheAddressIsKeptWhenTheSettingsAreSaved()
         {
             PointSettingsAt("http://127.0.0.1:1/u.json");
             var settings = new EngineSettings();
