@@ -540,6 +540,10 @@ namespace SmartEdit
 
 		private void RunSingleChecks(List<SmartEditScans> types)
 		{
+			// A scan asked for while one runs (the progress dialog lets the ribbon take clicks)
+			// does not start, so the running scan keeps its flag, dialog and objects.
+			if (RunningScan) return;
+
 			// Run pre-checklist
 			if (!PreChecklist()) return;
 
@@ -569,11 +573,6 @@ namespace SmartEdit
 			var pane = GetRightPane();
 			try
 			{
-				if (RunningScan)
-				{
-					return;
-				}
-
 				// Which text is scanned comes from the three "Run Checks Against" toggle buttons,
 				// read at the moment the scan starts.
 				Core.Common.Config.IncludeProse = downBtnAll.Pressed || downBtnProse.Pressed;
@@ -659,7 +658,7 @@ namespace SmartEdit
 				{
 					if (ProgressDlg != null)
 					{
-						ProgressDlg.Visible = false;
+						ProgressDlg.Close();
 					}
 					RunningScan = false;
 
@@ -2041,8 +2040,7 @@ namespace SmartEdit
 
 					var writer = new ReportWriter(LocalObject, Settings.SmartEditProSettings, ReportProgressDlg);
 					writer.SetUpActions(ReportStart, ReportProgress);
-					// Print reports skip the save dialog, so ReportFileName keeps its previous
-					// value here.
+					// Print reports skip the save dialog, so ReportFileName stays empty here.
 					writer.WriteCondensedPrintReport(new List<SmartEditScans>()
 							{
 								right.ActiveResults
@@ -2261,7 +2259,8 @@ namespace SmartEdit
 		}
 		/// <summary>
 		/// Runs after every report attempt, including cancelled ones. It opens the file only when
-		/// the option is on, the file exists and the writer did not ask to skip opening it.
+		/// the option is on, the file exists and the writer did not ask to skip opening it. The name
+		/// is forgotten first, so the next attempt opens only a file it wrote itself.
 		/// </summary>
 		private void ReportEnd()
 		{
@@ -2270,10 +2269,12 @@ namespace SmartEdit
 				ReportProgressDlg.Close();
 			}
 			Cursor.Current = Cursors.Default;
-			if (Settings.SmartEditProSettings.OpenReportAfterCreation && File.Exists(ReportFileName))
+			string file = ReportFileName;
+			ReportFileName = null;
+			if (Settings.SmartEditProSettings.OpenReportAfterCreation && File.Exists(file))
 			{
 				if (!DoNotOpenReportFile)
-					System.Diagnostics.Process.Start(ReportFileName);
+					System.Diagnostics.Process.Start(file);
 			}
 		}
 		private void ReportOptionsClick(object sender, IRibbonControl control, bool pressed)

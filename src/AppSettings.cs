@@ -260,10 +260,10 @@ namespace SmartEdit
       // The paths below are built by plain concatenation, so ExeFolder and WorkingFolder must
       // already end with a path separator.
       ExeFolder = GLS.GetExeFolder();
-      // WorkingFilesFolder and CustomFilesInstallFolder point to the same path here. The copy
-      // below therefore has the same folder as source and destination.
+      // The user's lists live in WorkingFilesFolder under the AppData folder; the copy below
+      // fills it from CustomFilesInstallFolder, next to the add-in.
       FilesFolder = ExeFolder + @"Files\";
-      WorkingFilesFolder = ExeFolder + @"Custom Files\";
+      WorkingFilesFolder = WorkingFolder + @"Custom Files\";
 
       /** Source of user files ***********************/
       CustomFilesInstallFolder = ExeFolder + @"Custom Files\";

@@ -643,6 +643,8 @@ namespace SmartEdit
             gridControl13.DataSource = null;
             gridControl16.DataSource = null;
             gridControl7.DataSource = null;
+            gridControl18.DataSource = null;
+            gridControl27.DataSource = null;
             SetUpChart();
         }
 

@@ -71,6 +71,7 @@ namespace SmartEdit
         public void AddParagraphInfo(string sFragment, ISmartParagraph paragraph)
         {
             ParagraphList.Add(new ParagraphInfo(paragraph, sFragment));
+            Paragraph = paragraph;
         }
     }
 

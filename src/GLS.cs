@@ -280,12 +280,13 @@ namespace SmartEdit
 		{
 			// Overwrites the file using the system ANSI code page, the same encoding LoadFile
 			// reads with. Characters outside that code page are lost.
-			StreamWriter file = new StreamWriter(sFile, false, Encoding.Default);
-			foreach (string line in list)
+			using (StreamWriter file = new StreamWriter(sFile, false, Encoding.Default))
 			{
-				file.WriteLine(line);
+				foreach (string line in list)
+				{
+					file.WriteLine(line);
+				}
 			}
-			file.Close();
 		}
 
 		public static void CreateFileWithContents(string sFileName, string sContents)
@@ -568,7 +569,7 @@ namespace SmartEdit
 			{
 				if (IsQuoteChar(sLine[i]))
 				{
-					sLine = sLine.Substring(0, i - 1);
+					sLine = sLine.Substring(0, i);
 				}
 			}
 
@@ -921,8 +922,7 @@ namespace SmartEdit
 
 		/// <summary>
 		/// Checks that the match of sWord at nStart has word-break characters, or the string
-		/// boundary, on both sides. The left side is skipped when nStart is 0 or 1, so a match at
-		/// index 1 counts as complete whatever character is at index 0.
+		/// boundary, on both sides. The left side is skipped when nStart is 0.
 		/// </summary>
 		public static bool CompleteWord(string sWord, string sSentence, Int32 nStart, Int32 nSentenceLength)
 		{
@@ -933,7 +933,7 @@ namespace SmartEdit
 				bRetVal = false;
 
 			if (bRetVal)
-				if (nStart > 1
+				if (nStart > 0
 					 && !CharIsWordBreak(sSentence[nStart - 1]))
 					bRetVal = false;
 

@@ -261,6 +261,10 @@ namespace SmartEdit
             {
                 return this.gridView3;
             }
+            else if (this.gridView12.GridControl.Focused)
+            {
+                return this.gridView12;
+            }
             else if (this.gridView17.GridControl.Focused)
             {
                 return this.gridView17;

@@ -34,6 +34,7 @@ namespace SmartEdit
       this.treeListAcronyms.TabIndex = 24;
       this.treeListAcronyms.DoubleClick += new System.EventHandler(this.TreeDoubleClick);
       this.treeListAcronyms.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GridKeyDown);
+      this.treeListAcronyms.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.FocusedNodeChanged);
       // 
       // treeListColumn8
       // 
@@ -401,6 +402,7 @@ namespace SmartEdit
       this.treeListCliches.TabIndex = 24;
       this.treeListCliches.DoubleClick += new System.EventHandler(this.TreeDoubleClick);
       this.treeListCliches.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GridKeyDown);
+      this.treeListCliches.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.FocusedNodeChanged);
       // 
       // treeListColumn10
       // 

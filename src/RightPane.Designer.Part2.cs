@@ -305,6 +305,7 @@ namespace SmartEdit
             treeListAdverbs.TabIndex = 24;
             treeListAdverbs.DoubleClick += new System.EventHandler(this.TreeDoubleClick);
             treeListAdverbs.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GridKeyDown);
+            treeListAdverbs.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.FocusedNodeChanged);
             treeListColumn5.AppearanceCell.Font = new System.Drawing.Font("Tahoma", 10f);
             treeListColumn5.AppearanceCell.Options.UseFont = true;
             treeListColumn5.Caption = "Name";

@@ -297,6 +297,8 @@ namespace SmartEdit
                 this.treeListForeign.DataSource = null;
                 this.treeListMisused.DataSource = null;
                 this.treeListPunctuation.DataSource = null;
+                this.treeListSentenceLength.DataSource = null;
+                this.treeListSenStart.DataSource = null;
 
                 this.gridControl1.DataSource = null;
                 this.gridControl10.DataSource = null;
@@ -312,6 +314,7 @@ namespace SmartEdit
                 this.gridControl5.DataSource = null;
                 this.gridControl7.DataSource = null;
                 this.gridControl8.DataSource = null;
+                this.gridControl14.DataSource = null;
             }
             catch (Exception ex)
             {

@@ -105,7 +105,9 @@ namespace SmartEdit.Reports
                 SubDocument.Fields.Update();
                 // Alignment is applied to the paragraph that starts at the "Page: " text, which is
                 // the footer's single paragraph.
-                SubDocument.BeginUpdateParagraphs(DocRange).Alignment = ParagraphAlignment.Center;
+                ParagraphProperties Footer = SubDocument.BeginUpdateParagraphs(DocRange);
+                Footer.Alignment = ParagraphAlignment.Center;
+                SubDocument.EndUpdateParagraphs(Footer);
                 Section.EndUpdateFooter(SubDocument);
                 Logger.Log("Writing report footer end");
             }
@@ -134,11 +136,12 @@ namespace SmartEdit.Reports
                 {
                     P = Server.Document.Paragraphs.Append();
                     P.SpacingAfter = 500;
-                    // The stream is opened read-only and closed once the image has been read into
-                    // the document.
+                    // The stream is opened read-only; it and the image are released once the image
+                    // has been read into the document.
                     using (FileStream FS = new FileStream(FileWPath, FileMode.Open, FileAccess.Read))
+                    using (Image Logo = Image.FromStream(FS))
                     {
-                        Shape S = Server.Document.Shapes.InsertPicture(P.Range.Start, Image.FromStream(FS));
+                        Shape S = Server.Document.Shapes.InsertPicture(P.Range.Start, Logo);
                         S.RelativeVerticalPosition = ShapeRelativeVerticalPosition.Paragraph;
                         S.RelativeHorizontalPosition = ShapeRelativeHorizontalPosition.Page;
                         S.HorizontalAlignment = ShapeHorizontalAlignment.Center;

@@ -35,12 +35,23 @@ namespace SmartEdit.Reports
                 File.WriteLine(Header);
                 foreach (var data in list)
                 {
-                    File.WriteLine(string.Format("{0},{1}", data.Value1, data.Value2));
+                    File.WriteLine(string.Format("{0},{1}", Field(data.Value1), Field(data.Value2)));
                 }
                 // Two blank lines separate this section from the next.
                 File.WriteLine("");
                 File.WriteLine("");
             }
+        }
+
+        /// <summary>
+        /// A value holding a comma, a quote or a line break is quoted, its quotes doubled, so it
+        /// stays one field.
+        /// </summary>
+        private static string Field(string value)
+        {
+            if (value == null || value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+                return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
     }
 }

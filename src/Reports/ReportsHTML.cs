@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Net;
 
 namespace SmartEdit.Reports
 {
@@ -39,11 +40,11 @@ namespace SmartEdit.Reports
             base.SetupSection(header, columnHeaders);
             // Replaces the plain title set by the base; the table tag opened here stays open until
             // WriteList closes it.
-            Header = string.Format("<h2>{0}</h2>", header);
+            Header = string.Format("<h2>{0}</h2>", WebUtility.HtmlEncode(header));
             Header += "<table>";
             Header += "<thead><tr>";
             // Needs at least two column names, unlike the CSV and TXT writers.
-            Header += string.Format("<th>{0}</th><th>{1}</th>", columnHeaders[0], columnHeaders[1]);
+            Header += string.Format("<th>{0}</th><th>{1}</th>", WebUtility.HtmlEncode(columnHeaders[0]), WebUtility.HtmlEncode(columnHeaders[1]));
             Header += "</tr></thead>";
         }
 
@@ -58,7 +59,7 @@ namespace SmartEdit.Reports
                 File.WriteLine("<tbody>");
                 foreach (var data in list)
                 {
-                    File.WriteLine(string.Format("<tr><td width=\"20%\">{0}</td><td width=\"80%\">{1}</td></tr>", data.Value1, data.Value2));
+                    File.WriteLine(string.Format("<tr><td width=\"20%\">{0}</td><td width=\"80%\">{1}</td></tr>", WebUtility.HtmlEncode(data.Value1), WebUtility.HtmlEncode(data.Value2)));
                 }
                 File.WriteLine("</tbody></table>");
             }

@@ -283,6 +283,15 @@ namespace SmartEdit.Tests
             InPane<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
             Assert.Empty(ShownResults(out _));
             Assert.Equal(3, TestEnvironment.ReadList("ignoredadverbs.txt").Length);
+            Assert.Empty(File.ReadAllLines(TestEnvironment.InstalledFiles + "ignoredadverbs.txt"));
+
+            Scan("adxRibbonButton14");
+            Assert.Equal(new[] { "said" }, ShownResults(out GridControl tags));
+            tags.Focus();
+            Assert.True(Ribbon<ADXRibbonButton>("exclusionAddButton").Enabled);
+            Click("exclusionAddButton");
+            Assert.Empty(ShownResults(out _));
+            Assert.Equal(new[] { "said" }, TestEnvironment.ReadList("ignoreddialogtags.txt"));
         }
 
         [Fact]

@@ -11,14 +11,19 @@ using Xunit;
 namespace SmartEdit.Tests
 {
     /// <summary>
-    /// Gives every test a fresh settings folder (the user's application data) and empty writer
-    /// lists next to the add-in, and opens documents in the Word stand-in.
+    /// Gives every test a fresh settings folder (the user's application data, where the add-in
+    /// keeps the writer's lists) and empty lists next to the add-in, and opens documents in the
+    /// Word stand-in.
     /// </summary>
     public static class TestEnvironment
     {
         public static string Root { get; private set; }
 
-        public static string CustomFiles => AppDomain.CurrentDomain.BaseDirectory + "Custom Files" + Path.DirectorySeparatorChar;
+        /// <summary>The lists installed next to the add-in, copied into the settings folder.</summary>
+        public static string InstalledFiles => AppDomain.CurrentDomain.BaseDirectory + "Custom Files" + Path.DirectorySeparatorChar;
+
+        /// <summary>The writer's lists, in the settings folder.</summary>
+        public static string CustomFiles => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SmartEdit for Word", "Custom Files") + Path.DirectorySeparatorChar;
 
         /// <summary>Starts a test on a new user profile: no settings, no license, a new trial.</summary>
         public static void Reset()
@@ -39,7 +44,7 @@ namespace SmartEdit.Tests
             // No test asks the real update service: an update check finds nothing listening.
             Core.Common.Config.UpdatesAddress = "http://127.0.0.1:9/smarteditUpdates.json";
             Modal.Reset();
-            foreach (string file in Directory.GetFiles(CustomFiles, "*.txt"))
+            foreach (string file in Directory.GetFiles(InstalledFiles, "*.txt"))
             {
                 File.WriteAllText(file, "");
             }
@@ -47,6 +52,7 @@ namespace SmartEdit.Tests
 
         public static void WriteList(string name, params string[] lines)
         {
+            Directory.CreateDirectory(CustomFiles);
             File.WriteAllLines(CustomFiles + name, lines);
         }
 

@@ -394,6 +394,11 @@ namespace DevExpress.XtraRichEdit.API.Native
         {
             return new ParagraphProperties(Paragraphs.Get(range));
         }
+
+        /// <summary>The values were applied to the paragraphs as they were set.</summary>
+        public void EndUpdateParagraphs(ParagraphProperties pp)
+        {
+        }
     }
 
     public class Document : SubDocument
