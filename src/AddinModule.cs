@@ -377,13 +377,13 @@ namespace SmartEdit
 				// Clear down ribbon
 				adxRibbonDropDown1.Items.Clear();
 
-				SmartEditProProjectsList list = new SmartEditProProjectsList();
-				list.LoadProjects();
+				SmartEditProProjectsList projectList = new SmartEditProProjectsList();
+				projectList.LoadProjects();
 
 				int activeIndex = -1;
 				int count = 0;
 				// Fill in projects
-				foreach (Project project in list.Projects)
+				foreach (Project project in projectList.Projects)
 				{
 					var item = new ADXRibbonItem(components);
 					item.Caption = project.Name;
@@ -419,22 +419,22 @@ namespace SmartEdit
 			try
 			{
 				// Setup skin
-				string cs;
-				cs = cs = "Office 2013";
+				string skinName;
+				skinName = "Office 2013";
 
 				if (OfficeColorScheme == OfficeColorScheme.msoColorSchemeBlue)
 				{
-					cs = "Office 2016 Colorful";
+					skinName = "Office 2016 Colorful";
 				}
 				else if (OfficeColorScheme == OfficeColorScheme.msoColorSchemeBlack)
 				{
-					cs = "Office 2016 Black";
+					skinName = "Office 2016 Black";
 				}
 
-				cs = "Office 2016 Colorful"; // Colorful for default.
+				skinName = "Office 2016 Colorful"; // Colorful for default.
 
 				SkinManager.EnableFormSkins();
-				DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(cs);
+				DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(skinName);
 			}
 			catch (Exception ex)
 			{
@@ -887,14 +887,14 @@ namespace SmartEdit
 						int end = location + fragment.Length;
 						//because above range doesn't behave, create new
 						Document activeDoc = WordApp.ActiveDocument;
-						var searchWords = activeDoc.Range(location, end);
+						var fragmentRange = activeDoc.Range(location, end);
 						// Collapses the current selection first, so the new range is selected on
 						// its own.
 						WordApp.Selection.Move();
-						searchWords.Select();
+						fragmentRange.Select();
 						// The ranges created here are released each time, so repeated navigation
 						// does not pile up COM references.
-						ComHelper.Release(searchWords);
+						ComHelper.Release(fragmentRange);
 					}
 					else
 					{
@@ -1363,11 +1363,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.AdverbsOnly
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1378,11 +1378,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.UserMonitored
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1393,11 +1393,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.Redundancies
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1408,11 +1408,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.Misused
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1423,11 +1423,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.Cliches
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1438,11 +1438,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.DialogueTags
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1453,12 +1453,12 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.ProperNouns
 				};
 
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1469,11 +1469,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.Acronyms
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1485,11 +1485,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.Profanity
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1500,11 +1500,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.Foreign
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1515,11 +1515,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.SentenceLength
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
@@ -1530,11 +1530,11 @@ namespace SmartEdit
 		{
 			try
 			{
-				List<SmartEditScans> theCase = new List<SmartEditScans>()
+				List<SmartEditScans> types = new List<SmartEditScans>()
 				{
 					SmartEditScans.CheckPunctuation,
 				};
-				RunSubSetOfChecks(theCase);
+				RunSubSetOfChecks(types);
 			}
 			catch (Exception ex)
 			{
