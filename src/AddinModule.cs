@@ -785,10 +785,10 @@ namespace SmartEdit
 			try
 			{
 				// The pane argument is not consulted; the right pane is always the one closed.
-				var item = (ADXWordTaskPane)GetRightPane();
-				if (item != null)
+				var rightPane = GetRightPane();
+				if (rightPane != null)
 				{
-					item.Hide();
+					rightPane.Hide();
 					// Mark the relevant ribbon icon
 					openButton.Pressed = false;
 
@@ -1711,8 +1711,8 @@ namespace SmartEdit
 		{
 			try
 			{
-				var item = (ADXWordTaskPane)GetRightPane();
-				openButton.Pressed =  item != null && item.Visible;
+				var pane = GetRightPane();
+				openButton.Pressed =  pane != null && pane.Visible;
 			}
 			catch (Exception ex)
 			{
