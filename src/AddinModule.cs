@@ -328,7 +328,7 @@ namespace SmartEdit
 			{
 				Core.Common.Logger.LogException(ex);
 			}
-			return "No Active Project";
+			return SmartEditProProjectsList.NoProject;
 		}
 
 		private void SetUpProVersion(bool onStartup)
@@ -400,7 +400,7 @@ namespace SmartEdit
 				}
 
 				var noProject = new ADXRibbonItem(components);
-				noProject.Caption = "No Active Project";
+				noProject.Caption = SmartEditProProjectsList.NoProject;
 				noProject.ImageTransparentColor = System.Drawing.Color.Transparent;
 				adxRibbonDropDown1.Items.Add(noProject);
 				// Example: with three projects and no match, index 3 is selected, which is the "No
