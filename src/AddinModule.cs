@@ -841,10 +841,10 @@ namespace SmartEdit
 		#endregion
 
 		#region Helpers
-		public void EnableNextPrevious(bool Next, bool Previous)
+		public void EnableNextPrevious(bool next, bool previous)
 		{
-			nextButton.Enabled = Next;
-			prevButton.Enabled = Previous;
+			nextButton.Enabled = next;
+			prevButton.Enabled = previous;
 		}
 		public void EnableExclusionButton(bool enable)
 		{
@@ -2316,7 +2316,7 @@ namespace SmartEdit
 		/// <summary>
 		/// Keeps the settings in step with the dropdown as soon as the user picks a project.
 		/// </summary>
-		void activePropertyAction(object sender, IRibbonControl Control, string selectedId, int selectedIndex)
+		void activePropertyAction(object sender, IRibbonControl control, string selectedId, int selectedIndex)
 		{
 			try
 			{
