@@ -675,8 +675,7 @@ namespace SmartEdit
 			text = text.Trim();
 			// Bullet characters are trimmed before the numbering check, so a bullet in front of a
 			// number does not stop the number being found.
-			string value = TrimNumberedList(TrimFormatChars(text));
-			return value;
+			return TrimNumberedList(TrimFormatChars(text));
 		}
 
 		public static void ReadTextIntoList(List<string> list, string sText, bool bRTFText)
@@ -966,8 +965,7 @@ namespace SmartEdit
 		{
 			try
 			{
-				Int32 num = int.Parse(s);
-				return num;
+				return int.Parse(s);
 			}
 			catch
 			{}
