@@ -156,7 +156,7 @@ namespace SmartEdit
                DoAcronymsCheck(ref FocusFragments);
 
             if (!Status.Stop && types.Contains(SmartEditScans.Redundancies))
-               DoRedundenciesCheck(ref FocusFragments);
+               DoRedundanciesCheck(ref FocusFragments);
 
             CopyDictionaries();
             }
@@ -310,17 +310,17 @@ namespace SmartEdit
 
          try
             {
-            string str;
+            string paragraphText;
             int position = 0;
             foreach (Microsoft.Office.Interop.Word.Paragraph wp in Paragraphs)
                {
                if (Status.Stop == true) break;
 
-               var p = new WordParagraph(wp, ++position);
-               str = p.Text;
+               var paragraph = new WordParagraph(wp, ++position);
+               paragraphText = paragraph.Text;
 
                string sSentence = "";
-               int nStringLength = str.Length;
+               int nStringLength = paragraphText.Length;
                int nLastLocation = 0;
                Sentence newSentence;
 
@@ -328,25 +328,25 @@ namespace SmartEdit
                   {
                   if (i == nStringLength)
                      {
-                     sSentence = str.Substring(nLastLocation, i - nLastLocation).TrimStart();
+                     sSentence = paragraphText.Substring(nLastLocation, i - nLastLocation).TrimStart();
                      nLastLocation = i + 1;
                      if (sSentence.Length > 0)
                         {
                         newSentence = new Sentence(sSentence);
-                        newSentence.Paragraph = p;
+                        newSentence.Paragraph = paragraph;
                         Sentences.Add(newSentence);
                         }
                      }
                   else
                      {
-                     if (str[i] == '.')
+                     if (paragraphText[i] == '.')
                         {
-                        sSentence = str.Substring(nLastLocation, i - nLastLocation).TrimStart();
+                        sSentence = paragraphText.Substring(nLastLocation, i - nLastLocation).TrimStart();
                         nLastLocation = i + 1;
                         if (sSentence.Length > 0)
                            {
                            newSentence = new Sentence(sSentence);
-                           newSentence.Paragraph = p;
+                           newSentence.Paragraph = paragraph;
                            Sentences.Add(newSentence);
                            }
                         }
@@ -519,8 +519,7 @@ namespace SmartEdit
 
       public void DoWordFrequencyChecker(ref List<TextSegment> Fragments)
          {
-         int lCount = Fragments.Count;
-         Status.Update(SE_SCANS.WORDS, lCount, 1, ++Status.CurrentScan);
+         Status.Update(SE_SCANS.WORDS, Fragments.Count, 1, ++Status.CurrentScan);
          SetUpNewSection();
 
          Status.Stop = false;
@@ -555,17 +554,17 @@ namespace SmartEdit
 
          }
 
-      private void DoFragmentWordFrequencyChecker(string Sentence, ISmartParagraph paragraph)
+      private void DoFragmentWordFrequencyChecker(string sFragment, ISmartParagraph paragraph)
          {
          string sWord;
-         string sSentence = Sentence;
-         Sentence = Sentence.ToLower();
-         int nStringLength = Sentence.Length;
+         string sOriginalFragment = sFragment;
+         sFragment = sFragment.ToLower();
+         int nStringLength = sFragment.Length;
          int nLocation = 0;
 
          do
             {
-            sWord = GLS.GetNextWordInLine(ref Sentence, ref nLocation, nStringLength);
+            sWord = GLS.GetNextWordInLine(ref sFragment, ref nLocation, nStringLength);
             sWord = sWord.ToLower();
 
             if (sWord.Length > 1)
@@ -576,7 +575,7 @@ namespace SmartEdit
                else
                   counterItem = WordFrequencyCounter.Add(paragraph, sWord, 1, 1, "");
 
-               counterItem.AddParagraphInfo(sSentence, paragraph);
+               counterItem.AddParagraphInfo(sOriginalFragment, paragraph);
                }
             } while (nLocation != -1 && !Status.Stop);
          }
@@ -627,7 +626,7 @@ namespace SmartEdit
             }
          }
 
-      public void DoRedundenciesCheck(ref List<TextSegment> Fragments)
+      public void DoRedundanciesCheck(ref List<TextSegment> Fragments)
          {
          Status.Update(SE_SCANS.REDUNDENCIES, ProjectFiles.TempRedundancies.Count, 1, ++Status.CurrentScan);
          SetUpNewSection();
@@ -896,11 +895,11 @@ namespace SmartEdit
 
       public void FlushFromResults(CountStruct value, ref List<CountStruct> list)
          {
-         CountStruct CheckObject = null;
+         CountStruct item = null;
          for (int i = list.Count - 1; i >= 0; i--)
             {
-            CheckObject = list[i];
-            if (CheckObject.Word1 == value.Word1)
+            item = list[i];
+            if (item.Word1 == value.Word1)
                list.RemoveAt(i);
             }
          }
