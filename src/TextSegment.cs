@@ -26,11 +26,11 @@ namespace SmartEdit
 
             foreach (string sf in SentenceFragments)
             {
-                var p = " " + sf + " ";
+                var paddedFragment = " " + sf + " ";
                 if (!bCaseSensitive)
-                    p = p.ToLower();
+                    paddedFragment = paddedFragment.ToLower();
 
-                if (p.IndexOf(s, StringComparison.Ordinal) != -1)
+                if (paddedFragment.IndexOf(s, StringComparison.Ordinal) != -1)
                 {
                     return true;
                 }
@@ -41,11 +41,11 @@ namespace SmartEdit
         }
 
         //================================================================================================
-        public bool Contains(string s, DataList List, bool bCaseSensitive = false, string sSecondValue = "")
+        public bool Contains(string s, DataList list, bool bCaseSensitive = false, string sSecondValue = "")
         {
             // Keep the untrimmed, original-case term to record in the list, since s is padded and
             // lowered below.
-            var t = s;
+            var term = s;
 
             s = " " + s.Trim() + " "; // add spaces to match only words
             if(!bCaseSensitive)
@@ -53,24 +53,24 @@ namespace SmartEdit
 
             foreach (var sf in SentenceFragments)
             {
-                var p = " " + sf + " ";
+                var paddedFragment = " " + sf + " ";
                 if (!bCaseSensitive)
-                    p = p.ToLower();
+                    paddedFragment = paddedFragment.ToLower();
 
                 // Each term (with its second value) has one entry, counting every matching
                 // fragment and listing each as an occurrence.
-                if (p.IndexOf(s, StringComparison.Ordinal) != -1)
+                if (paddedFragment.IndexOf(s, StringComparison.Ordinal) != -1)
                 {
-                    CountStruct item = List.CSList.Find(c => c.Word1 == t && c.Word2 == sSecondValue);
+                    CountStruct item = list.CSList.Find(c => c.Word1 == term && c.Word2 == sSecondValue);
                     if (item == null)
-                        item = List.Add(Paragraph, t, 0, GLS.WordCount(t), sf, sSecondValue);
+                        item = list.Add(Paragraph, term, 0, GLS.WordCount(term), sf, sSecondValue);
                     item.Count++;
                     item.AddParagraphInfo(sf, Paragraph);
                 }
             }
 
 
-            // Results go only into List; the return value is always false.
+            // Results go only into list; the return value is always false.
             return false;
         }
 
@@ -95,12 +95,12 @@ namespace SmartEdit
 
             for (int i = 0; i < len; i++)
             {
-                var sr = sText[i];
+                var ch = sText[i];
 
-                if (GLS.CharIsWordBreak(sr))
+                if (GLS.CharIsWordBreak(ch))
                 {
                     // Em and en dashes always end a fragment.
-                    if (sr == '\u2014' || sr == '\u2013')
+                    if (ch == '\u2014' || ch == '\u2013')
                     {
                         data[i] = '\r';
 
@@ -110,7 +110,7 @@ namespace SmartEdit
                         // After a whitespace character, any break character ends a fragment unless
                         // both are ordinary spaces, so a single space between words does not
                         // split.
-                        if (prev != ' ' || sr != ' ')
+                        if (prev != ' ' || ch != ' ')
                         {
                             data[i] = '\r';
 
@@ -119,11 +119,11 @@ namespace SmartEdit
                     }
                     else if (i < len-1)
                     {
-                        var sr2 = data[i + 1];
+                        var next = data[i + 1];
 
                         // A break followed by another break, such as a comma then a space, splits
                         // here; two plain spaces in a row do not.
-                        if (GLS.CharIsWordBreak(sr2) && (sr2 != ' ' || sr != ' '))
+                        if (GLS.CharIsWordBreak(next) && (next != ' ' || ch != ' '))
                         {
                             data[i] = '\r';
 
@@ -144,7 +144,7 @@ namespace SmartEdit
                     }
                 }
 
-                prev = sr;
+                prev = ch;
 
                 // The fragment runs from the last break to here; because nFirst is set to i, the
                 // next fragment starts with the '\r', which Trim removes.
