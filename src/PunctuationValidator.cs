@@ -97,20 +97,20 @@ namespace SmartEdit
         {
             int startPos = 0;
             string fullSentence = "";
-            string sentence = para.Text;
+            string paragraphText = para.Text;
 
             try
             {
                 // startPos is moved forward by the extractor; the loop ends on an empty sentence
                 // or when startPos reaches the text length.
-                fullSentence = GLS.ExtractFullSentenceFromStringPos(sentence, ref startPos);
+                fullSentence = GLS.ExtractFullSentenceFromStringPos(paragraphText, ref startPos);
                 while (fullSentence.Length > 0)
                 {
-                    foreach (string v in needles)
+                    foreach (string needle in needles)
                     {
                         // Ordinal comparison, so curly and straight marks, and the different dash
                         // kinds, never match one another.
-                        if (fullSentence.IndexOf(v, StringComparison.Ordinal) != -1)
+                        if (fullSentence.IndexOf(needle, StringComparison.Ordinal) != -1)
                         {
                             PunctuationList.Add(new PunctuationObj(para, type, fullSentence));
                             //add it
@@ -119,12 +119,12 @@ namespace SmartEdit
                         }
                     }
 
-                    if (startPos >= sentence.Length)
+                    if (startPos >= paragraphText.Length)
                     {
                         break;
                     }
 
-                    fullSentence = GLS.ExtractFullSentenceFromStringPos(sentence, ref startPos);
+                    fullSentence = GLS.ExtractFullSentenceFromStringPos(paragraphText, ref startPos);
                 }
             }
             catch { }
