@@ -90,24 +90,24 @@ namespace SmartEdit
             }
             for (int x = 0; x < dictionaryItems.Count(); x++)
             {
-                CountStruct countSutruct1 = dictionaryItems[x];
+                CountStruct countStruct1 = dictionaryItems[x];
 
                 for (int y = 0; y < dictionaryItems.Count(); y++)
                 {
                     if (y != x)
                     {
-                        CountStruct countSutruct2 = dictionaryItems[y];
-                        if (countSutruct2.Count == countSutruct1.Count)
+                        CountStruct countStruct2 = dictionaryItems[y];
+                        if (countStruct2.Count == countStruct1.Count)
                         {
-                            if (countSutruct2.Words < countSutruct1.Words)
+                            if (countStruct2.Words < countStruct1.Words)
                             {
-                                string st2 = countSutruct2.Word1 + " ";
-                                string st1 = countSutruct1.Word1 + " ";
+                                string st2 = countStruct2.Word1 + " ";
+                                string st1 = countStruct1.Word1 + " ";
                                 if (st1.IndexOf(st2, StringComparison.Ordinal) != -1)
                                 {
                                     // A phrase inside several longer ones is queued more than
                                     // once. Removing it a second time just returns false.
-                                    keysToDelete.Add(countSutruct2.Word1);
+                                    keysToDelete.Add(countStruct2.Word1);
                                 }
                             }
 
@@ -165,35 +165,35 @@ namespace SmartEdit
                 // Status.Stop ends the outer pass early. Removals queued so far are still applied.
                 for (int x = 0; (x < dictionaryItems.Count) && (!Status.Stop); x++)
                 {
-                    CountStruct countSutruct1 = dictionaryItems[x];
+                    CountStruct countStruct1 = dictionaryItems[x];
                     // Padding both sides matches whole words only, so " an " is not found in " can
                     // it ".
-                    string st1 = " " + countSutruct1.Word1 + " ";
+                    string st1 = " " + countStruct1.Word1 + " ";
 
                     for (int y = x + 1; y < dictionaryItems.Count; y++)
                     {
-                        CountStruct countSutruct2 = dictionaryItems[y];
-                        if (countSutruct2.Count == countSutruct1.Count)
+                        CountStruct countStruct2 = dictionaryItems[y];
+                        if (countStruct2.Count == countStruct1.Count)
                         {
-                            string st2 = " " + countSutruct2.Word1 + " ";
+                            string st2 = " " + countStruct2.Word1 + " ";
 
-                            if (countSutruct1.Words > countSutruct2.Words)
+                            if (countStruct1.Words > countStruct2.Words)
                             {
                                 if (st1.IndexOf(st2, StringComparison.Ordinal) != -1)
                                 {
-                                    keysToDelete.Add(countSutruct2.Word1);
-                                    dictionaryItems.Remove(countSutruct2);
+                                    keysToDelete.Add(countStruct2.Word1);
+                                    dictionaryItems.Remove(countStruct2);
                                     // The list shifted left after the removal, so y steps back to
                                     // revisit the same index.
                                     y--;
                                 }
                             }
-                            else if (countSutruct2.Words > countSutruct1.Words)
+                            else if (countStruct2.Words > countStruct1.Words)
                             {
                                 if (st2.IndexOf(st1, StringComparison.Ordinal) != -1)
                                 {
-                                    keysToDelete.Add(countSutruct1.Word1);
-                                    dictionaryItems.Remove(countSutruct1);
+                                    keysToDelete.Add(countStruct1.Word1);
+                                    dictionaryItems.Remove(countStruct1);
                                     // The current outer item is gone. Stepping x back and breaking
                                     // lets the item that moved into slot x be checked next.
                                     x--;
