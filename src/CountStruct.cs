@@ -58,12 +58,12 @@ namespace SmartEdit
             }
         }
 
-        public CountStruct(ISmartParagraph paragraph, string s, int nCount, int nWords = 1, string sFragment = "", string sSecondvalue = "")
+        public CountStruct(ISmartParagraph paragraph, string s, int nCount, int nWords = 1, string sFragment = "", string sSecondValue = "")
         {
             Count = nCount;
             Words = nWords;
             Word1 = s;
-            Word2 = sSecondvalue;
+            Word2 = sSecondValue;
             Fragment = sFragment;
             Paragraph = paragraph;
         }
