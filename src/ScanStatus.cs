@@ -17,9 +17,9 @@ namespace SmartEdit
         {
         }
         //===============================================================================================
-        public void Update(SE_SCANS scan_Type, int nSize, int nPosition, int nCurrentScan)
+        public void Update(SE_SCANS scanType, int nSize, int nPosition, int nCurrentScan)
         {
-            ScanType = scan_Type;
+            ScanType = scanType;
             Size = nSize;
             Position = nPosition;
             CurrentScan = nCurrentScan;
