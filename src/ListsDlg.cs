@@ -7,7 +7,7 @@ namespace SmartEdit
 {
     public class ListsDlg : XtraForm
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private SimpleButton simpleButton2;
         private SimpleButton simpleButton1;
         private PanelControl panelControl1;
@@ -29,17 +29,17 @@ namespace SmartEdit
 
         private void ListsDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool flag = this.Modified();
+            bool modified = this.Modified();
             if (this.DialogResult == DialogResult.OK)
             {
-                if (!flag)
+                if (!modified)
                     return;
                 // OK saves without asking, and only when something changed.
                 this.SaveList();
             }
             else
             {
-                if (!flag)
+                if (!modified)
                     return;
                 switch (XtraMessageBox.Show("Do you want to save the changes you have made?", "Information", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk))
                 {
@@ -64,17 +64,17 @@ namespace SmartEdit
 
         private void SaveList()
         {
-            System.Collections.Generic.List<string> StringList = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<string> words = new System.Collections.Generic.List<string>();
             foreach (string line in this.memoEdit1.Lines)
             {
                 // Each line is trimmed and blank lines are dropped. Duplicates are kept, and the
                 // list is saved sorted, so the order the user typed is lost.
-                string str = line.Trim();
-                if (str.Length > 0 && str.Length > 0)
-                    StringList.Add(str);
+                string word = line.Trim();
+                if (word.Length > 0 && word.Length > 0)
+                    words.Add(word);
             }
-            StringList.Sort();
-            this.ProjectFiles.SaveList(SE_SCANS.MONITERED, StringList);
+            words.Sort();
+            this.ProjectFiles.SaveList(SE_SCANS.MONITERED, words);
         }
 
         protected override void Dispose(bool disposing)
