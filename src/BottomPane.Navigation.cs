@@ -250,17 +250,17 @@ namespace SmartEdit
         // GetFocusedDataSourceRowIndex maps the view row to its position in the bound list, so the
         // index stays correct when the grid is sorted or filtered.
         int index = view.GetFocusedDataSourceRowIndex();
-        ParagraphInfo oCount = null;
-        List<ParagraphInfo> lstCount = (List<ParagraphInfo>)view.DataSource;
+        ParagraphInfo paragraphInfo = null;
+        List<ParagraphInfo> paragraphInfos = (List<ParagraphInfo>)view.DataSource;
 
-        if (lstCount!=null)
+        if (paragraphInfos!=null)
         {
-          oCount = lstCount[index];
+          paragraphInfo = paragraphInfos[index];
 
-          if (oCount != null)
+          if (paragraphInfo != null)
           {
-            para = oCount.Paragraph;
-            strSearch = oCount.Fragment;
+            para = paragraphInfo.Paragraph;
+            strSearch = paragraphInfo.Fragment;
           }
         }
       }
@@ -271,23 +271,23 @@ namespace SmartEdit
         if (view == this.gridView7)
         {
           int index = view.GetFocusedDataSourceRowIndex();
-          PunctuationObj obj = null;
+          PunctuationObj mark = null;
           // If the punctuation grid is not bound to a PunctuationObj list, the as-cast yields null
           // and no paragraph is found.
-          List<PunctuationObj> lstObj = view.DataSource as List<PunctuationObj>;
+          List<PunctuationObj> marks = view.DataSource as List<PunctuationObj>;
 
-          if (lstObj != null)
+          if (marks != null)
           {
-            obj = lstObj[index];
-            string sSearch = GetSearchColumnForDataSource(view);
+            mark = marks[index];
+            string searchColumn = GetSearchColumnForDataSource(view);
 
-            if (obj != null)
+            if (mark != null)
             {
-              para = obj.Paragraph;
+              para = mark.Paragraph;
 
-              if (sSearch.Length > 0)
+              if (searchColumn.Length > 0)
               {
-                strSearch = view.GetRowCellDisplayText(nRow, sSearch);
+                strSearch = view.GetRowCellDisplayText(nRow, searchColumn);
               }
             }
           }
@@ -301,15 +301,15 @@ namespace SmartEdit
           if (lstCount != null)
           {
             oCount = lstCount[index];
-            string sSearch = GetSearchColumnForDataSource(view);
+            string searchColumn = GetSearchColumnForDataSource(view);
 
             if (oCount != null)
             {
               para = oCount.Paragraph;
 
-              if (sSearch.Length > 0)
+              if (searchColumn.Length > 0)
               {
-                strSearch = view.GetRowCellDisplayText(nRow, sSearch);
+                strSearch = view.GetRowCellDisplayText(nRow, searchColumn);
               }
             }
           }
@@ -641,18 +641,18 @@ namespace SmartEdit
         //left side
         if (view == this.gridView8 || view == this.gridView9 || view == this.gridView11 || view == this.gridView16 || view == this.gridView27 || view == this.gridView13 || view == this.gridView18)
         {
-          ParagraphInfo oCount = null;
-          List<ParagraphInfo> lstCount = (List<ParagraphInfo>)view.DataSource;
+          ParagraphInfo paragraphInfo = null;
+          List<ParagraphInfo> paragraphInfos = (List<ParagraphInfo>)view.DataSource;
 
-          if (lstCount != null)
+          if (paragraphInfos != null)
           {
-            oCount = lstCount[index];
+            paragraphInfo = paragraphInfos[index];
           }
 
-          if (oCount != null)
+          if (paragraphInfo != null)
           {
-            para = oCount.Paragraph;
-            strSearch = oCount.Fragment;
+            para = paragraphInfo.Paragraph;
+            strSearch = paragraphInfo.Fragment;
           }
         }
           //right side
@@ -660,20 +660,20 @@ namespace SmartEdit
         {
           if (view == this.gridView7)
           {
-            List<PunctuationObj> lstObj = view.DataSource as List<PunctuationObj>;
-            PunctuationObj obj = null;
+            List<PunctuationObj> marks = view.DataSource as List<PunctuationObj>;
+            PunctuationObj mark = null;
 
-            if (lstObj != null)
+            if (marks != null)
             {
-              obj = lstObj[index];
+              mark = marks[index];
             }
 
-            if (obj != null)
+            if (mark != null)
             {
-              // The punctuation grid checks obj.Text directly, while DoGridSearch reads the
+              // The punctuation grid checks mark.Text directly, while DoGridSearch reads the
               // displayed "Text" cell.
-              para = obj.Paragraph;
-              strSearch = obj.Text;
+              para = mark.Paragraph;
+              strSearch = mark.Text;
             }
           }
           else
