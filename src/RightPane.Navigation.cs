@@ -1123,7 +1123,7 @@ namespace SmartEdit
                             }
                             else if (ActiveResults == SmartEditScans.Repeated)
                             {
-                                this.RedundanciesFocuesedRowChanged();
+                                this.RedundanciesFocusedRowChanged();
                             }
                             else if (ActiveResults == SmartEditScans.Misused)
                             {

@@ -738,13 +738,13 @@ namespace SmartEdit
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
         private void RedundanciesFocuesedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            this.RedundanciesFocuesedRowChanged();
+            this.RedundanciesFocusedRowChanged();
         }
 
         /// <summary>
         /// Pairs gridView20 with RedundenciesCounter, the list bound to gridControl20.
         /// </summary>
-        private void RedundanciesFocuesedRowChanged()
+        private void RedundanciesFocusedRowChanged()
         {
             try
             {
