@@ -148,10 +148,10 @@ namespace SmartEdit
                 TreeList tl = sender as TreeList;
                 System.Drawing.Point pt = tl.PointToClient(Control.MousePosition);
                 TreeListHitInfo hitInfo = tl.CalcHitInfo(pt);
-                TreeListNode dr = hitInfo.Node;
-                if (dr == null) return;
+                TreeListNode node = hitInfo.Node;
+                if (node == null) return;
 
-                ParagraphInfo pi = (ParagraphInfo)tl.GetDataRecordByNode(dr);
+                ParagraphInfo pi = (ParagraphInfo)tl.GetDataRecordByNode(node);
                 if (pi != null)
                 {
                     this.ParentModule.DoListParagraphFind(pi.Paragraph, pi.Fragment);
@@ -177,10 +177,10 @@ namespace SmartEdit
                 TreeList tl = sender as TreeList;
                 System.Drawing.Point pt = tl.PointToClient(Control.MousePosition);
                 TreeListHitInfo hitInfo = tl.CalcHitInfo(pt);
-                TreeListNode dr = hitInfo.Node;
-                if (dr == null) return;
+                TreeListNode node = hitInfo.Node;
+                if (node == null) return;
 
-                Sentence si = (Sentence)tl.GetDataRecordByNode(dr);
+                Sentence si = (Sentence)tl.GetDataRecordByNode(node);
                 if (si != null)
                 {
                     this.ParentModule.DoListParagraphFind(si.Paragraph, si.TheSentence);
@@ -206,13 +206,13 @@ namespace SmartEdit
                 TreeList tl = sender as TreeList;
                 System.Drawing.Point pt = tl.PointToClient(Control.MousePosition);
                 TreeListHitInfo hitInfo = tl.CalcHitInfo(pt);
-                TreeListNode dr = hitInfo.Node;
-                if (dr == null) return;
+                TreeListNode node = hitInfo.Node;
+                if (node == null) return;
 
-                PunctuationObj pi = (PunctuationObj)tl.GetDataRecordByNode(dr);
-                if (pi != null)
+                PunctuationObj mark = (PunctuationObj)tl.GetDataRecordByNode(node);
+                if (mark != null)
                 {
-                    this.ParentModule.DoListParagraphFind(pi.Paragraph, pi.Sentence.TheSentence);
+                    this.ParentModule.DoListParagraphFind(mark.Paragraph, mark.Sentence.TheSentence);
                     EnableNextPrevious();
                 }
             }
@@ -935,11 +935,11 @@ namespace SmartEdit
                             }
                             else if (tl == treeListPunctuation)
                             {
-                                PunctuationObj pi = (PunctuationObj)tl.GetDataRecordByNode(node);
-                                if (pi != null)
+                                PunctuationObj mark = (PunctuationObj)tl.GetDataRecordByNode(node);
+                                if (mark != null)
                                 {
-                                    paragraph = pi.Paragraph;
-                                    fragment = pi.Sentence.TheSentence;
+                                    paragraph = mark.Paragraph;
+                                    fragment = mark.Sentence.TheSentence;
                                 }
                             }
                             else
@@ -1004,11 +1004,11 @@ namespace SmartEdit
                             }
                             else if (tl == treeListPunctuation)
                             {
-                                PunctuationObj pi = (PunctuationObj)tl.GetDataRecordByNode(node);
-                                if (pi != null)
+                                PunctuationObj mark = (PunctuationObj)tl.GetDataRecordByNode(node);
+                                if (mark != null)
                                 {
-                                    paragraph = pi.Paragraph;
-                                    fragment = pi.Sentence.TheSentence;
+                                    paragraph = mark.Paragraph;
+                                    fragment = mark.Sentence.TheSentence;
                                 }
                             }
                             else
@@ -1067,15 +1067,15 @@ namespace SmartEdit
 
                             if (!global)
                             {
-                                string pName = this.ParentModule.GetActiveProject();
+                                string projectName = this.ParentModule.GetActiveProject();
                                 // This compares against the literal text that GetActiveProject is
                                 // expected to return when no project is open. If that text
                                 // changes, a per-project exclusion would look up a project by that
                                 // name.
-                                if (pName != "No Active Project")
+                                if (projectName != "No Active Project")
                                 {
                                     SmartEditProProjectsList projectslist = new SmartEditProProjectsList();
-                                    project = projectslist.GetProject(pName);
+                                    project = projectslist.GetProject(projectName);
                                 }
                             }
 
