@@ -169,7 +169,7 @@ namespace SmartEdit
                 {
                     // Project exclusion is skipped when GetActiveProject returns the "No Active
                     // Project" marker.
-                    if (ParentModule.GetActiveProject() != "No Active Project")
+                    if (ParentModule.GetActiveProject() != SmartEditProProjectsList.NoProject)
                     {
                         ExcludeClick(false);
                     }
@@ -277,7 +277,7 @@ namespace SmartEdit
                     {
                         // The project item exists only in the professional menu, and is greyed out
                         // while no project is active.
-                        toolStripMenuItem2.Enabled = ParentModule.GetActiveProject() != "No Active Project";
+                        toolStripMenuItem2.Enabled = ParentModule.GetActiveProject() != SmartEditProProjectsList.NoProject;
                     }
                 }
                 else
@@ -304,7 +304,7 @@ namespace SmartEdit
                     e.Cancel = hitInfo == null || hitInfo.RowInfo == null;
                     if (!e.Cancel && contextMenuStrip2.Items.Contains(toolStripMenuItem4))
                     {
-                        toolStripMenuItem4.Enabled = ParentModule.GetActiveProject() != "No Active Project";
+                        toolStripMenuItem4.Enabled = ParentModule.GetActiveProject() != SmartEditProProjectsList.NoProject;
                     }
                 }
                 else

@@ -1068,11 +1068,11 @@ namespace SmartEdit
                             if (!global)
                             {
                                 string projectName = this.ParentModule.GetActiveProject();
-                                // This compares against the literal text that GetActiveProject is
+                                // This compares against the text that GetActiveProject is
                                 // expected to return when no project is open. If that text
                                 // changes, a per-project exclusion would look up a project by that
                                 // name.
-                                if (projectName != "No Active Project")
+                                if (projectName != SmartEditProProjectsList.NoProject)
                                 {
                                     SmartEditProProjectsList projectslist = new SmartEditProProjectsList();
                                     project = projectslist.GetProject(projectName);
