@@ -151,7 +151,7 @@ namespace SmartEdit.Reports
 
                 if (Settings.ReportAddProjectTitle)
                 {
-                    string v = Path.GetFileNameWithoutExtension(LocalObject.DocumentName);
+                    string ProjectTitle = Path.GetFileNameWithoutExtension(LocalObject.DocumentName);
                     P = Server.Document.Paragraphs.Append();
                     P.Alignment = ParagraphAlignment.Center;
                     if (Settings.ReportAddLogo && File.Exists(FileWPath))
@@ -173,24 +173,24 @@ namespace SmartEdit.Reports
 
                     P = Server.Document.Paragraphs.Append();
                     P.SpacingBefore = 0;
-                    Doc.InsertText(P.Range.Start, v);
+                    Doc.InsertText(P.Range.Start, ProjectTitle);
                     cp = Doc.BeginUpdateCharacters(P.Range);
                     cp.FontSize = 25;
                     cp.Bold = true;
                     Doc.EndUpdateCharacters(cp);
                 }
 
-                string ReportTime = DateTime.Now.ToShortDateString();
+                string ReportDate = DateTime.Now.ToShortDateString();
 
                 if (Settings.ReportAddEditor && !String.IsNullOrEmpty(Settings.ReportEditor))
                 {
-                    string CS = Settings.ReportEditor.Trim();
+                    string EditorName = Settings.ReportEditor.Trim();
 
-                    if (CS != null)
+                    if (EditorName != null)
                     {
                         P = Server.Document.Paragraphs.Append();
                         P.SpacingBefore = 50;
-                        Doc.InsertText(P.Range.Start, CS);
+                        Doc.InsertText(P.Range.Start, EditorName);
                         CharacterProperties cp = Doc.BeginUpdateCharacters(P.Range);
                         cp.FontSize = 15;
                         cp.Bold = false;
@@ -202,7 +202,7 @@ namespace SmartEdit.Reports
                 {
                     P = Server.Document.Paragraphs.Append();
                     P.SpacingBefore = 50;
-                    Doc.InsertText(P.Range.Start, ReportTime);
+                    Doc.InsertText(P.Range.Start, ReportDate);
                     CharacterProperties cp = Doc.BeginUpdateCharacters(P.Range);
                     cp.FontSize = 15;
                     cp.Bold = false;
@@ -279,18 +279,18 @@ namespace SmartEdit.Reports
                 Table[0, 1].PreferredWidthType = WidthType.Fixed;
                 Table[0, 1].PreferredWidth = Units.CentimetersToDocumentsF(12);
                 Table.BeginUpdate();
-                float V = 25;
-                float H = 25;
+                float VerticalPadding = 25;
+                float HorizontalPadding = 25;
                 bool Even = true;
 
                 for (int i = 0; i < ResultList.Count; i++)
                 {
-                    DualValueObj R = (DualValueObj)ResultList[i];
+                    DualValueObj R = ResultList[i];
 
                     TableRow NTR = Table.Rows.Append();
                     TableCell TC = NTR.FirstCell;
-                    TC.TopPadding = V;
-                    TC.LeftPadding = TC.RightPadding = H;
+                    TC.TopPadding = VerticalPadding;
+                    TC.LeftPadding = TC.RightPadding = HorizontalPadding;
                     TC.BackgroundColor = (Even) ? Color.White : backgroundEven;
                     TC.Next.BackgroundColor = (Even) ? Color.White : backgroundEven;
                     Even = !Even;
@@ -407,9 +407,9 @@ namespace SmartEdit.Reports
                 // Column widths in centimetres always add up to the 17 cm table width. Count+Notes
                 // gives 3+6+8; Count only gives 3+14; Notes only gives 8+9; the single column
                 // gives 17.
-                float Result = 3;
-                float CountOrNotesWidth = 6;
-                float CountNotesWidth = 8;
+                float FirstColumnWidth = 3;
+                float SecondColumnWidth = 6;
+                float ThirdColumnWidth = 8;
 
                 // The header text decides what each column holds, so it must match the cell
                 // filling in the row loop below. When Notes is shown, the Notes cells in data rows
@@ -425,7 +425,7 @@ namespace SmartEdit.Reports
                     }
                     else
                     {
-                        CountOrNotesWidth = 14;
+                        SecondColumnWidth = 14;
                     }
                 }
                 else
@@ -435,29 +435,29 @@ namespace SmartEdit.Reports
                     if (Settings.ReportAddNotesColumn)
                     {
                         Doc.InsertText(Table[0, 1].Range.Start, "Notes");
-                        Result = 8;
-                        CountOrNotesWidth = 9;
+                        FirstColumnWidth = 8;
+                        SecondColumnWidth = 9;
                     }
                     else
                     {
-                        Result = 17;
+                        FirstColumnWidth = 17;
                     }
                 }
 
                 Table.TableLayout = TableLayoutType.Autofit;
                 Table.PreferredWidth = Units.CentimetersToDocumentsF(17);
                 Table[0, 0].PreferredWidthType = WidthType.Fixed;
-                Table[0, 0].PreferredWidth = Units.CentimetersToDocumentsF(Result);
+                Table[0, 0].PreferredWidth = Units.CentimetersToDocumentsF(FirstColumnWidth);
 
                 if (CountOrNotes)
                 {
                     Table[0, 1].PreferredWidthType = WidthType.Fixed;
-                    Table[0, 1].PreferredWidth = Units.CentimetersToDocumentsF(CountOrNotesWidth);
+                    Table[0, 1].PreferredWidth = Units.CentimetersToDocumentsF(SecondColumnWidth);
 
                     if (CountNotes)
                     {
                         Table[0, 2].PreferredWidthType = WidthType.Fixed;
-                        Table[0, 2].PreferredWidth = Units.CentimetersToDocumentsF(CountNotesWidth);
+                        Table[0, 2].PreferredWidth = Units.CentimetersToDocumentsF(ThirdColumnWidth);
                     }
                 }
 
@@ -466,30 +466,30 @@ namespace SmartEdit.Reports
                 // column that column is 17 cm, so padding is 17/16 cm; with Count and Notes it is
                 // 3 cm, so padding is 3/8 cm. The value is in document units, because
                 // PreferredWidth was set through CentimetersToDocumentsF.
-                var H = Table[0, 0].PreferredWidth / (CountOrNotes ? 8 : 16);
-                float V = 10;
+                var HorizontalPadding = Table[0, 0].PreferredWidth / (CountOrNotes ? 8 : 16);
+                float VerticalPadding = 10;
                 bool Even = true;
 
                 for (int i = 0; i < ResultList.Count; i++)
                 {
-                    DualValueObj R = (DualValueObj)ResultList[i];
+                    DualValueObj R = ResultList[i];
 
                     TableRow NTR = Table.Rows.Append();
                     TableCell TC = NTR.FirstCell;
-                    TC.TopPadding = TC.BottomPadding = V;
-                    TC.LeftPadding = H;
+                    TC.TopPadding = TC.BottomPadding = VerticalPadding;
+                    TC.LeftPadding = HorizontalPadding;
                     TC.BackgroundColor = (Even) ? Color.White : backgroundEven;
                     if (CountOrNotes)
                     {
-                        TC.Next.LeftPadding = H;
-                        TC.Next.TopPadding = TC.Next.BottomPadding = V;
+                        TC.Next.LeftPadding = HorizontalPadding;
+                        TC.Next.TopPadding = TC.Next.BottomPadding = VerticalPadding;
                         TC.Next.BackgroundColor = (Even) ? Color.White : backgroundEven;
                     }
 
                     if (CountNotes)
                     {
-                        TC.Next.Next.LeftPadding = H;
-                        TC.Next.Next.TopPadding = TC.Next.Next.BottomPadding = V;
+                        TC.Next.Next.LeftPadding = HorizontalPadding;
+                        TC.Next.Next.TopPadding = TC.Next.Next.BottomPadding = VerticalPadding;
                         TC.Next.Next.BackgroundColor = (Even) ? Color.White : backgroundEven;
                     }
 
@@ -497,8 +497,8 @@ namespace SmartEdit.Reports
                     // With the Count column, Value1 (the count) goes in the first cell and Value2
                     // (the word) in the second. Without it, the first cell shows only the word, so
                     // the count is dropped.
-                    string TT = (Settings.ReportAddCountColumn ? R.Value1 : R.Value2);
-                    Doc.InsertSingleLineText(TC.Range.Start, TT);
+                    string FirstCellText = (Settings.ReportAddCountColumn ? R.Value1 : R.Value2);
+                    Doc.InsertSingleLineText(TC.Range.Start, FirstCellText);
 
                     if (Settings.ReportAddCountColumn)
                     {
@@ -632,7 +632,7 @@ namespace SmartEdit.Reports
 
                     for (int i = 0; i < types.Count; i++)
                     {
-                        SmartEditScans t = (SmartEditScans)types[i];
+                        SmartEditScans t = types[i];
                         // Every section except the last ends with a page break.
                         WriteReportBody(t, (i != types.Count - 1));
                     }
@@ -698,7 +698,7 @@ namespace SmartEdit.Reports
 
                     for (int i = 0; i < types.Count; i++)
                     {
-                        SmartEditScans t = (SmartEditScans)types[i];
+                        SmartEditScans t = types[i];
                         WriteExpandedReportBody(t, (i != types.Count - 1));
                     }
 
@@ -754,7 +754,7 @@ namespace SmartEdit.Reports
 
                 for (int i = 0; i < types.Count; i++)
                 {
-                    SmartEditScans t = (SmartEditScans)types[i];
+                    SmartEditScans t = types[i];
                     WriteReportBody(t, (i != types.Count - 1));
                 }
 
@@ -785,8 +785,8 @@ namespace SmartEdit.Reports
             {
                 // Integer division, so 4213 rows shows 300 pages.
                 int EstimatedPages = RowCount / 14;
-                string ES = string.Format("{0:n0}", EstimatedPages);
-                System.Windows.Forms.DialogResult Response = XtraMessageBox.Show(Owner, string.Format("This report could run to {0} pages and will take some time to create. Are you sure you want to continue? Condensed reports are far smaller.", ES), "Question", System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Warning);
+                string EstimatedPagesText = string.Format("{0:n0}", EstimatedPages);
+                System.Windows.Forms.DialogResult Response = XtraMessageBox.Show(Owner, string.Format("This report could run to {0} pages and will take some time to create. Are you sure you want to continue? Condensed reports are far smaller.", EstimatedPagesText), "Question", System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Warning);
 
                 if (Response != System.Windows.Forms.DialogResult.Yes)
                 {
@@ -830,7 +830,7 @@ namespace SmartEdit.Reports
 
                 for (int i = 0; i < types.Count; i++)
                 {
-                    SmartEditScans t = (SmartEditScans)types[i];
+                    SmartEditScans t = types[i];
                     WriteExpandedReportBody(t, (i != types.Count - 1));
                 }
 
@@ -897,7 +897,7 @@ namespace SmartEdit.Reports
             // visited yet. The passed list is changed in place and is also returned.
             for (int i = (types.Count - 1); i >= 0; i--)
             {
-                SmartEditScans t = (SmartEditScans)types[i];
+                SmartEditScans t = types[i];
                 // Punctuation and SenLength are checked before dl. For those types the results
                 // come from PuncValidator and DocScanner.SentenceLengths, matching the fallbacks
                 // in GetExpandedValues and GetResultValues.
