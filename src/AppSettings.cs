@@ -77,7 +77,7 @@ namespace SmartEdit
 
     public bool ScanAcronyms { get; set; }
 
-    public bool ScanRedundencies { get; set; }
+    public bool ScanRedundancies { get; set; }
 
     public bool ScanDialog { get; set; }
 
@@ -215,7 +215,7 @@ namespace SmartEdit
       ScanSentenceLength = true;
       ScanProperNouns = true;
       ScanAcronyms = true;
-      ScanRedundencies = true;
+      ScanRedundancies = true;
       ScanDialog = true;
       ScanProse = true;
 
@@ -434,7 +434,7 @@ namespace SmartEdit
     /// <summary>
     /// Writes one key=value line per setting to settings.dat. The keys must match ReadSettings
     /// exactly. Some keys differ from the property names (dospellingscan for ScanMonitored,
-    /// redundencies for ScanRedundencies, dospropernouncan for ScanProperNouns), and renaming them
+    /// redundencies for ScanRedundancies, dospropernouncan for ScanProperNouns), and renaming them
     /// would make existing files load defaults.
     /// </summary>
     public void SaveSettings()
@@ -529,7 +529,7 @@ namespace SmartEdit
       if (ScanProperNouns) strs.Add("dospropernouncan=true");
       else strs.Add("dospropernouncan=false");
 
-      if (ScanRedundencies) strs.Add("redundencies=true");
+      if (ScanRedundancies) strs.Add("redundencies=true");
       else strs.Add("redundencies=false");
 
       if (ScanAcronyms) strs.Add("doacronymscan=true");
@@ -653,7 +653,7 @@ namespace SmartEdit
           else if (before == "dosentencestartscan") ScanSentenceStart = (after == "true");
           else if (before == "dosentencelengthscan") ScanSentenceLength = (after == "true");
           else if (before == "dospropernouncan") ScanProperNouns = (after == "true");
-          else if (before == "redundencies") ScanRedundencies = (after == "true");
+          else if (before == "redundencies") ScanRedundancies = (after == "true");
           else if (before == "doacronymscan") ScanAcronyms = (after == "true");
           else if (before == "dodialogscan") ScanDialog = (after == "true");
           else if (before == "doprosescan") ScanProse = (after == "true");
