@@ -57,13 +57,13 @@ namespace SmartEdit
 
         public bool SmartQuotes(string sText)
         {
-            var sCount = sText.Count(f => f == '"');
-            var sCount2 = sText.Count(f => f == '“');
+            var straightCount = sText.Count(f => f == '"');
+            var curlyCount = sText.Count(f => f == '“');
             // A curly opening quote counts double against straight quotes, so 3 curly and 5
             // straight gives 6 > 5 and selects smart quotes; equal weight (3 vs 6) does not.
-            if (sCount2 *2 > sCount) return true;
+            if (curlyCount *2 > straightCount) return true;
             // Text with no double quotes of either kind defaults to smart quotes.
-            if (sCount2 == 0 && sCount == 0) return true;
+            if (curlyCount == 0 && straightCount == 0) return true;
             return false;
         }
 
@@ -90,8 +90,8 @@ namespace SmartEdit
                     oQuote = '"';
                 }
                 string oText, sText, endString;
-                TextSegment singleParagraph = null;
-                TextSegment rightParagraph = null;
+                TextSegment dialogSegment = null;
+                TextSegment proseSegment = null;
                 int iQuote, startPos;
                 int position = 0;
                 foreach (Microsoft.Office.Interop.Word.Paragraph wp in Paragraphs)
@@ -106,14 +106,14 @@ namespace SmartEdit
                         startPos = 0;
                         // Every paragraph with dialogue gets two segments on the same paragraph:
                         // one collecting quoted text, one collecting the prose between quotes.
-                        singleParagraph = new TextSegment(p);
-                        DialogList.Add(singleParagraph);
-                        rightParagraph = new TextSegment(p);
+                        dialogSegment = new TextSegment(p);
+                        DialogList.Add(dialogSegment);
+                        proseSegment = new TextSegment(p);
                         // Text before the first opening quote becomes the paragraph's prose; with
                         // the quote at index 0 this is an empty string.
                         endString = oText.Substring(startPos, iQuote);
-                        rightParagraph.BreakDownProse(endString); //Set up prose segments for start of quote
-                        ProseSegments.Add(rightParagraph);
+                        proseSegment.BreakDownProse(endString); //Set up prose segments for start of quote
+                        ProseSegments.Add(proseSegment);
 
                         // The loop ends when no further opening quote exists; an opener without a
                         // closer leaves the rest of the paragraph out of both segments.
@@ -124,7 +124,7 @@ namespace SmartEdit
                                 // Quoted text excludes both quote marks: opener at 4 and closer at
                                 // 10 yield the five characters at indexes 5 to 9.
                                 sText = oText.Substring(iQuote + 1, i - (iQuote + 1));
-                                singleParagraph.BreakDownProse(sText);
+                                dialogSegment.BreakDownProse(sText);
                                 // The search for the next opener starts past the closer, so an
                                 // adjacent pair such as a closer followed directly by an opener
                                 // still works.
@@ -140,7 +140,7 @@ namespace SmartEdit
                                 // Whitespace-only gaps between quotes are not added as prose.
                                 if (endString.Trim().Length > 0)
                                 {
-                                    rightParagraph.BreakDownProse(endString);
+                                    proseSegment.BreakDownProse(endString);
                                 }
                                 if (iQuote != -1)
                                 {
@@ -154,9 +154,9 @@ namespace SmartEdit
                     }
                     else //single paragraph of prose
                     {
-                        rightParagraph = new TextSegment(p);
-                        rightParagraph.BreakDownProse(oText);
-                        ProseSegments.Add(rightParagraph);
+                        proseSegment = new TextSegment(p);
+                        proseSegment.BreakDownProse(oText);
+                        ProseSegments.Add(proseSegment);
                     }
                 }
             }
@@ -260,19 +260,19 @@ namespace SmartEdit
                                         if (hasEndPunc == false && wIndex != -1)
                                         {
                                             //Found a proper noun candidate, now check for any additional words beyond it.
-                                            int words = wIndex + 2;
-                                            if (words < sText.Length)
+                                            int followingIndex = wIndex + 2;
+                                            if (followingIndex < sText.Length)
                                             {
                                                 // Joining stops at a word break or when the previous
-                                                // character ends a sentence; words is then set to
+                                                // character ends a sentence; followingIndex is then set to
                                                 // -1.
-                                                if (GLS.CharIsWordBreak(sText[words]) || GLS.IsSentenceEnd(sText[words - 1]))
+                                                if (GLS.CharIsWordBreak(sText[followingIndex]) || GLS.IsSentenceEnd(sText[followingIndex - 1]))
                                                 {
-                                                    words = -1;
+                                                    followingIndex = -1;
                                                 }
                                                 else
                                                 {
-                                                    string followingWord = GLS.GetNextWordInLine(ref sText, ref words, sText.Length);
+                                                    string followingWord = GLS.GetNextWordInLine(ref sText, ref followingIndex, sText.Length);
                                                     string saveWord;
                                                     do
                                                     {
@@ -290,19 +290,19 @@ namespace SmartEdit
                                                         nextWord += " " + saveWord;
                                                         // Punctuation on a joined word ends the name after
                                                         // that word is included.
-                                                        if (words != -1 && hasEndPunc == false && words < sText.Length)
+                                                        if (followingIndex != -1 && hasEndPunc == false && followingIndex < sText.Length)
                                                         {
-                                                            if (GLS.CharIsWordBreak(sText[words]) || GLS.IsSentenceEnd(sText[words - 1]))
+                                                            if (GLS.CharIsWordBreak(sText[followingIndex]) || GLS.IsSentenceEnd(sText[followingIndex - 1]))
                                                             {
-                                                                words = -1;
+                                                                followingIndex = -1;
                                                             }
                                                             else
                                                             {
-                                                                followingWord = GLS.GetNextWordInLine(ref sText, ref words, sText.Length);
+                                                                followingWord = GLS.GetNextWordInLine(ref sText, ref followingIndex, sText.Length);
                                                             }
                                                         }
 
-                                                    } while (words != -1 && hasEndPunc == false);
+                                                    } while (followingIndex != -1 && hasEndPunc == false);
                                                 }
 
                                             }
@@ -310,11 +310,11 @@ namespace SmartEdit
                                             // Same two-step back-off as above so the outer loop
                                             // resumes at the right space; -1 carries through to
                                             // end the paragraph.
-                                            if (words != -1)
+                                            if (followingIndex != -1)
                                             {
-                                                words -= 2;
+                                                followingIndex -= 2;
                                             }
-                                            wIndex = words;
+                                            wIndex = followingIndex;
 
                                         }
                                         // The full joined name is checked again against the ignore
@@ -326,25 +326,25 @@ namespace SmartEdit
                                             if (nextWord.Length > 1)
                                             {
                                                 nextWord = GLS.RemovePlural(nextWord);
-                                                bool isAccronym = false;
+                                                bool isAcronym = false;
                                                 // A name with no lower-case letters is an acronym; a
                                                 // trailing lower-case 's' is stripped first so "CDs"
                                                 // is stored as "CD".
                                                 if (nextWord.ToUpper() == nextWord)
                                                 {
-                                                    isAccronym = true;
+                                                    isAcronym = true;
                                                 }
                                                 else if (nextWord[nextWord.Length - 1] == 's')
                                                 {
                                                     string testWord = nextWord.Substring(0, nextWord.Length - 1);
                                                     if (testWord.ToUpper() == testWord)
                                                     {
-                                                        isAccronym = true;
+                                                        isAcronym = true;
                                                         nextWord = testWord;
                                                     }
                                                 }
 
-                                                if (!isAccronym)
+                                                if (!isAcronym)
                                                 {
                                                     // Proper nouns and acronyms are each kept once;
                                                     // duplicates are skipped.
