@@ -46,7 +46,7 @@ namespace SmartEdit
         public List<string> Tags { get; set; }
         public List<string> ForeignWords { get; set; }
         public List<string> Profanity { get; set; }
-        public List<string> Redundencies { get; set; }
+        public List<string> Redundancies { get; set; }
         public List<DualValueObj> HomonymsList { get; set; }
         public List<string> IgnoredNames { get; set; }
 
@@ -54,14 +54,14 @@ namespace SmartEdit
         #endregion
         #region METHODS
         /// <summary>
-        /// Removes each entry of FilterList from NewList. List.Remove drops only the first match
+        /// Removes each entry of toRemove from list. List.Remove drops only the first match
         /// and is case-sensitive, so a stock list holding the same word twice keeps one copy.
         /// </summary>
-        private void FilterList(List<string> FilterList, List<string> NewList)
+        private void FilterList(List<string> toRemove, List<string> list)
         {
-            foreach (string s in FilterList)
+            foreach (string s in toRemove)
             {
-                NewList.Remove(s);
+                list.Remove(s);
             }
         }
 
@@ -78,7 +78,7 @@ namespace SmartEdit
             GLS.CopyLists(Cliches, TempCliches);
             GLS.CopyLists(Tags, TempTags);
             GLS.CopyLists(Profanity, TempProfanity);
-            GLS.CopyLists(Redundencies, TempRedundancies);
+            GLS.CopyLists(Redundancies, TempRedundancies);
             GLS.CopyLists(ForeignWords, TempForeignWords);
 
             //adverbs
@@ -107,15 +107,15 @@ namespace SmartEdit
             TempMisused.AddRange(HomonymsList);
             if (settings.MisusedList)
             {
-                foreach (string sMisuse in IgMisused)
+                foreach (string ignoredWord in IgMisused)
                 {
                     // Walks backwards so RemoveAt does not shift items not yet visited; an ignored
                     // word drops every pair in which it appears on either side.
                     for (int x = TempMisused.Count - 1; x >= 0; x--)
                     {
-                        DualValueObj h = TempMisused[x];
+                        DualValueObj pair = TempMisused[x];
 
-                        if (h.Value1 == sMisuse || h.Value2 == sMisuse)
+                        if (pair.Value1 == ignoredWord || pair.Value2 == ignoredWord)
                         {
                             //skip the item
                             TempMisused.RemoveAt(x);
@@ -163,7 +163,7 @@ namespace SmartEdit
             Tags = new List<string>();
             ForeignWords = new List<string>();
             Profanity = new List<string>();
-            Redundencies = new List<string>();
+            Redundancies = new List<string>();
             HomonymsList = new List<DualValueObj>();
             IgnoredNames = new List<string>();
         }
@@ -180,7 +180,7 @@ namespace SmartEdit
             loaded &= GLS.ReadEncryptedFile(IgnoredNames, Settings.FilesFolder + "ignorenames.sefl");
             loaded &= GLS.ReadEncryptedFile(ForeignWords, Settings.FilesFolder + "foreign.sefl");
             loaded &= GLS.ReadEncryptedFile(Profanity, Settings.FilesFolder + "prof.sefl");
-            loaded &= GLS.ReadEncryptedFile(Redundencies, Settings.FilesFolder + "red.sefl");
+            loaded &= GLS.ReadEncryptedFile(Redundancies, Settings.FilesFolder + "red.sefl");
             // Each line is split on " - " into the two sides of a DualValueObj pair. The reader
             // does not report a missing file, so that is checked first.
             loaded &= System.IO.File.Exists(Settings.FilesFolder + "misspellings.sefl");
@@ -307,34 +307,34 @@ namespace SmartEdit
         /// Maps a scan type to its working file name; any other scan type gives an empty string,
         /// which callers treat as "no list to save".
         /// </summary>
-        public string GetFileForList(SE_SCANS Active)
+        public string GetFileForList(SE_SCANS listType)
         {
             string sCurFile = "";
-            if (Active == SE_SCANS.WORDS)
+            if (listType == SE_SCANS.WORDS)
                 sCurFile = "ignoredwords.txt";
-            else if (Active == SE_SCANS.PHRASES)
+            else if (listType == SE_SCANS.PHRASES)
                 sCurFile = "ignoredphrases.txt";
-            else if (Active == SE_SCANS.ADVERBS)
+            else if (listType == SE_SCANS.ADVERBS)
                 sCurFile = "ignoredadverbs.txt";
-            else if (Active == SE_SCANS.HOMONYM)
+            else if (listType == SE_SCANS.HOMONYM)
                 sCurFile = "ignoredmisusedwords.txt";
-            else if (Active == SE_SCANS.CLICHES)
+            else if (listType == SE_SCANS.CLICHES)
                 sCurFile = "ignoredcliches.txt";
-            else if (Active == SE_SCANS.REDUNDENCIES)
+            else if (listType == SE_SCANS.REDUNDENCIES)
                 sCurFile = "ignoredredundancies.txt";
-            else if (Active == SE_SCANS.PROPER_NOUNS)
+            else if (listType == SE_SCANS.PROPER_NOUNS)
                 sCurFile = "ignoredpropernouns.txt";
-            else if (Active == SE_SCANS.ACRONYMS)
+            else if (listType == SE_SCANS.ACRONYMS)
                 sCurFile = "ignoredacronyms.txt";
-            else if (Active == SE_SCANS.PROFANITY)
+            else if (listType == SE_SCANS.PROFANITY)
                 sCurFile = "ignoredprofanity.txt";
-            else if (Active == SE_SCANS.FOREIGN)
+            else if (listType == SE_SCANS.FOREIGN)
                 sCurFile = "ignoredforeignwords.txt";
-            else if (Active == SE_SCANS.TAGS)
+            else if (listType == SE_SCANS.TAGS)
                 sCurFile = "ignoreddialogtags.txt";
-            else if (Active == SE_SCANS.SENTENCESTARTER)
+            else if (listType == SE_SCANS.SENTENCESTARTER)
                 sCurFile = "ignoredsentencestarters.txt";
-            else if (Active == SE_SCANS.MONITERED)
+            else if (listType == SE_SCANS.MONITERED)
                 sCurFile = "monitoredwords.txt";
             return sCurFile;
         }
@@ -344,17 +344,17 @@ namespace SmartEdit
         /// Replaces the in-memory list for the scan type with the given one and writes it to disk.
         /// A null list or a scan type with no file does nothing.
         /// </summary>
-        public void SaveList(SE_SCANS Active, List<string> List)
+        public void SaveList(SE_SCANS listType, List<string> list)
         {
-            if (List != null)
+            if (list != null)
             {
-                string sCurFile = GetFileForList(Active);
+                string sCurFile = GetFileForList(listType);
 
                 if (sCurFile.Length > 0)
                 {
-                    GLS.CopyLists(List, ListFor(Active));
+                    GLS.CopyLists(list, ListFor(listType));
 
-                    GLS.WriteFile(List, ListsFolder + sCurFile);
+                    GLS.WriteFile(list, ListsFolder + sCurFile);
                 }
             }
         }
@@ -369,12 +369,12 @@ namespace SmartEdit
             string sCurFile = GetFileForList(listType);
             if (sCurFile.Length > 0)
             {
-                List<string> List = ListFor(listType);
+                List<string> list = ListFor(listType);
 
-                if (List != null && List.IndexOf(value) == -1)
+                if (list != null && list.IndexOf(value) == -1)
                 {
-                    List.Add(value);
-                    GLS.WriteFile(List, Settings.WorkingFilesFolder + sCurFile);
+                    list.Add(value);
+                    GLS.WriteFile(list, Settings.WorkingFilesFolder + sCurFile);
                 }
             }
         }
