@@ -60,9 +60,9 @@ namespace SmartEdit
       for (int i = 0; i < rowsCount; i++)
       {
         /** Get the correct index piont within the main datasource ***/
-        int myGridRow = view.GetDataSourceRowIndex(i);
+        int dataSourceRow = view.GetDataSourceRowIndex(i);
 
-        entry = coreDatasource[myGridRow];
+        entry = coreDatasource[dataSourceRow];
         // Null entries are skipped and produce no pair.
         if (entry != null)
         {
@@ -81,7 +81,7 @@ namespace SmartEdit
 
       CountStruct entry = null;
       ParagraphInfo pgentry = null;
-      string s1, s2;
+      string word, fragment;
 
       /** How many rows do we have to play with? ***/
       int rowsCount = view.DataRowCount;
@@ -89,26 +89,26 @@ namespace SmartEdit
       for (int i = 0; i < rowsCount; i++)
       {
         /** Get the correct index piont within the main datasource ***/
-        int myGridRow = view.GetDataSourceRowIndex(i);
+        int dataSourceRow = view.GetDataSourceRowIndex(i);
 
-        entry = coreDatasource[myGridRow];
+        entry = coreDatasource[dataSourceRow];
         if (entry != null)
         {
-          s1 = entry.Word1;
+          word = entry.Word1;
 
           if (entry.ParagraphList.Count > 0)
           {
             for (int p = 0; p < entry.ParagraphList.Count; p++)
             {
               pgentry = entry.ParagraphList[p];
-              s2 = pgentry.Fragment;
-              DSList.Add(new DataLite(s1, s2));
+              fragment = pgentry.Fragment;
+              DSList.Add(new DataLite(word, fragment));
             }
           }
           else
           {
-            s2 = entry.Fragment;
-            DSList.Add(new DataLite(s1, s2));
+            fragment = entry.Fragment;
+            DSList.Add(new DataLite(word, fragment));
           }
         }
       }
@@ -124,20 +124,20 @@ namespace SmartEdit
 
       CountStruct entry = null;
       ParagraphInfo pgentry = null;
-      string s1, s2;
+      string word, fragment;
 
       for (int i = 0; i < coreDatasource.Count; i++)
       {
         entry = coreDatasource[i];
         if (entry != null)
         {
-          s1 = entry.Word1;
+          word = entry.Word1;
 
           for (int p = 0; p < entry.ParagraphList.Count; p++)
           {
             pgentry = entry.ParagraphList[p];
-            s2 = pgentry.Fragment;
-            DSList.Add(new DataLite(s1, s2));
+            fragment = pgentry.Fragment;
+            DSList.Add(new DataLite(word, fragment));
           }
         }
       }
