@@ -51,12 +51,12 @@ namespace Core.Common.Settings
         public void Load()
         {
             if (!File.Exists(FileName)) return;
-            List<string> strs = new List<string>();
-            GLS.LoadFile(strs, FileName);
-            foreach (string s in strs)
+            List<string> lines = new List<string>();
+            GLS.LoadFile(lines, FileName);
+            foreach (string line in lines)
             {
-                var property = GetType().GetProperty(GLS.GetBefore(s, "="));
-                string value = GLS.GetAfter(s, "=");
+                var property = GetType().GetProperty(GLS.GetBefore(line, "="));
+                string value = GLS.GetAfter(line, "=");
                 if (property == null) continue;
                 if (property.PropertyType == typeof(bool)) property.SetValue(this, value == "true");
                 else if (property.PropertyType == typeof(int)) property.SetValue(this, GLS.StrToIntDef(value, 1));
@@ -66,13 +66,13 @@ namespace Core.Common.Settings
 
         public void Save()
         {
-            List<string> strs = new List<string>();
+            List<string> lines = new List<string>();
             foreach (var property in GetType().GetProperties())
             {
                 object value = property.GetValue(this);
-                strs.Add(property.Name + "=" + (value is bool b ? (b ? "true" : "false") : value));
+                lines.Add(property.Name + "=" + (value is bool b ? (b ? "true" : "false") : value));
             }
-            GLS.WriteFile(strs, FileName);
+            GLS.WriteFile(lines, FileName);
         }
     }
 }
