@@ -242,7 +242,7 @@ namespace SmartEdit
 		{
 			try
 			{
-				Core.Common.Config.AppplicationType = AppType.Word;
+				Core.Common.Config.ApplicationType = AppType.Word;
 				Settings = new EngineSettings();
 				Settings.ReadSettings();
 				Core.Common.Logger.Log("Opening Word - Setting up SmartEdit", Logtype.Info);
@@ -1526,7 +1526,7 @@ namespace SmartEdit
 				Core.Common.Logger.LogException(ex);
 			}
 		}
-		private void PunctutationCheck(object sender, IRibbonControl control, bool pressed)
+		private void PunctuationCheck(object sender, IRibbonControl control, bool pressed)
 		{
 			try
 			{
@@ -2064,7 +2064,7 @@ namespace SmartEdit
 
 		}
 
-		private void PrintAllResultsLClick(object sender, IRibbonControl control, bool pressed)
+		private void PrintAllResultsClick(object sender, IRibbonControl control, bool pressed)
 		{
 			try
 			{
@@ -2821,7 +2821,7 @@ namespace SmartEdit
 			this.adxRibbonButton8.Id = "adxRibbonButton_f90304ebb3a9461da052ea013746f21a";
 			this.adxRibbonButton8.ImageTransparentColor = System.Drawing.Color.Transparent;
 			this.adxRibbonButton8.Ribbons = AddinExpress.MSO.ADXRibbons.msrWordDocument;
-			this.adxRibbonButton8.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.PunctutationCheck);
+			this.adxRibbonButton8.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.PunctuationCheck);
 			// 
 			// adxRibbonGroup9
 			// 
@@ -3236,7 +3236,7 @@ namespace SmartEdit
 			this.adxRibbonButton30.ImageTransparentColor = System.Drawing.Color.Transparent;
 			this.adxRibbonButton30.Ribbons = AddinExpress.MSO.ADXRibbons.msrWordDocument;
 			this.adxRibbonButton30.Size = AddinExpress.MSO.ADXRibbonXControlSize.RibbonControlSizeLarge;
-			this.adxRibbonButton30.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.PrintAllResultsLClick);
+			this.adxRibbonButton30.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.PrintAllResultsClick);
 			// 
 			// adxRibbonButton32
 			// 

@@ -85,7 +85,7 @@ namespace SmartEdit
 
     public bool ScanCurlyQuotes { get; set; }
 
-    public bool ScanStraighQuotes { get; set; }
+    public bool ScanStraightQuotes { get; set; }
 
     public bool ScanCurlyApostrophes { get; set; }
 
@@ -220,7 +220,7 @@ namespace SmartEdit
       ScanProse = true;
 
       ScanCurlyQuotes = true;
-      ScanStraighQuotes = true;
+      ScanStraightQuotes = true;
       ScanCurlyApostrophes = true;
       ScanStraightApostrophes = true;
       ScanEMDashes = true;
@@ -544,7 +544,7 @@ namespace SmartEdit
       if (ScanCurlyQuotes) strs.Add("docurlyquotesscan=true");
       else strs.Add("docurlyquotesscan=false");
 
-      if (ScanStraighQuotes) strs.Add("dostraightquotesscan=true");
+      if (ScanStraightQuotes) strs.Add("dostraightquotesscan=true");
       else strs.Add("dostraightquotesscan=false");
 
       if (ScanCurlyApostrophes) strs.Add("docurlyapostrophesscan=true");
@@ -658,7 +658,7 @@ namespace SmartEdit
           else if (before == "dodialogscan") ScanDialog = (after == "true");
           else if (before == "doprosescan") ScanProse = (after == "true");
           else if (before == "docurlyquotesscan") ScanCurlyQuotes = (after == "true");
-          else if (before == "dostraightquotesscan") ScanStraighQuotes = (after == "true");
+          else if (before == "dostraightquotesscan") ScanStraightQuotes = (after == "true");
           else if (before == "docurlyapostrophesscan") ScanCurlyApostrophes = (after == "true");
           else if (before == "dostraightapostrophesscan") ScanStraightApostrophes = (after == "true");
           else if (before == "doemdashesscan") ScanEMDashes = (after == "true");

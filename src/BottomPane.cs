@@ -494,7 +494,7 @@ namespace SmartEdit
             {
                 OpenResultsTab(SE_SCANS.CLICHES);
             }
-            else if (DocScanner.RedundenciesCounter.Count() > 0)
+            else if (DocScanner.RedundanciesCounter.Count() > 0)
             {
                 OpenResultsTab(SE_SCANS.REDUNDENCIES);
             }
@@ -685,7 +685,7 @@ namespace SmartEdit
             gridControl17.MainView.LayoutChanged();
             gridControl19.DataSource = DocScanner.ClicheCounter.CSList;
             gridControl19.MainView.LayoutChanged();
-            gridControl20.DataSource = DocScanner.RedundenciesCounter.CSList;
+            gridControl20.DataSource = DocScanner.RedundanciesCounter.CSList;
             gridControl20.MainView.LayoutChanged();
             SetUpChart();
         }
@@ -887,7 +887,7 @@ namespace SmartEdit
             }
             else if (page == xtraTabPage18)
             {
-                if (DocScanner.RedundenciesCounter.Count() > 0)
+                if (DocScanner.RedundanciesCounter.Count() > 0)
                 {
                     hasResults = true;
                 }

@@ -25,7 +25,7 @@ namespace SmartEdit
         public List<TextSegment> ProseSegments = new List<TextSegment>();
         public List<TextSegment> AllSegments = new List<TextSegment>();
         public List<TextSegment> TextSegments { get { return AllSegments; } }
-        public List<string> Accronyms = new List<string>();
+        public List<string> Acronyms = new List<string>();
         public List<string> ProperNouns = new List<string>();
         public bool AssumeSmartQuotes { get; set; }
 
@@ -50,7 +50,7 @@ namespace SmartEdit
             DialogList.Clear();
             ProseSegments.Clear();
             AllSegments.Clear();
-            Accronyms.Clear();
+            Acronyms.Clear();
             ProperNouns.Clear();
 
         }
@@ -360,9 +360,9 @@ namespace SmartEdit
                                                     // We're checking for accronyms, and this string qualifies
                                                     if (nextWord.Length > 1)
                                                     {
-                                                        if (!Accronyms.Contains(nextWord))
+                                                        if (!Acronyms.Contains(nextWord))
                                                         {
-                                                            Accronyms.Add(nextWord);
+                                                            Acronyms.Add(nextWord);
                                                         }
                                                     }
 
@@ -384,7 +384,7 @@ namespace SmartEdit
                 }
             }
             ProperNouns.Sort();
-            Accronyms.Sort();
+            Acronyms.Sort();
             declaredNames.Sort();
         }
     }

@@ -21,7 +21,7 @@ namespace SmartEdit
       public DataList ForeignWordCounter = new DataList();
       public DataList HomonymCounter = new DataList();
       public DataList ClicheCounter = new DataList();
-      public DataList RedundenciesCounter = new DataList();
+      public DataList RedundanciesCounter = new DataList();
 
       public DataList PhraseCounterList = new DataList();
       public DataList WordCounterList = new DataList();
@@ -69,7 +69,7 @@ namespace SmartEdit
          ProperNounsCounter.Clear();
          AdverbsCounter.Clear();
          AcronymsCounter.Clear();
-         RedundenciesCounter.Clear();
+         RedundanciesCounter.Clear();
 
          ProperNounsList.Clear();
          PhraseCounterList.Clear();
@@ -638,7 +638,7 @@ namespace SmartEdit
                if (Status.Stop == true) break;
 
                foreach (TextSegment ts in Fragments)
-                  ts.Contains(check, RedundenciesCounter, false, "");
+                  ts.Contains(check, RedundanciesCounter, false, "");
 
                UpdateProgress();
                }
@@ -692,7 +692,7 @@ namespace SmartEdit
                if (Status.Stop == true) break;
 
                foreach (string sFragment in ts.SentenceFragments)
-                  DoFragmentCount(sFragment, ts.Paragraph, ref AcronymsCounter, DocSettings.Accronyms, true);
+                  DoFragmentCount(sFragment, ts.Paragraph, ref AcronymsCounter, DocSettings.Acronyms, true);
 
                UpdateProgress();
                }
@@ -853,7 +853,7 @@ namespace SmartEdit
             WordCounterList.Count() > 0 ||
             HomonymCounter.Count() > 0 ||
             ClicheCounter.Count() > 0 ||
-            RedundenciesCounter.Count() > 0 ||
+            RedundanciesCounter.Count() > 0 ||
             MonitoredWordCounter.Count() > 0 ||
             ProperNounsList.Count() > 0 ||
             AcronymsList.Count() > 0 ||
@@ -880,7 +880,7 @@ namespace SmartEdit
             case SmartEditScans.PhraseOnly: return PhraseCounterList;
             case SmartEditScans.AdverbsOnly: return AdverbCounterList;
             case SmartEditScans.UserMonitored: return MonitoredWordCounter;
-            case SmartEditScans.Redundancies: return RedundenciesCounter;
+            case SmartEditScans.Redundancies: return RedundanciesCounter;
             case SmartEditScans.Misused: return HomonymCounter;
             case SmartEditScans.Cliches: return ClicheCounter;
             case SmartEditScans.DialogueTags: return TagCounterList;

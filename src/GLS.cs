@@ -38,14 +38,14 @@ namespace SmartEdit
 		public const string ProfanityFile = "prof.sefl";
 		public const string ForeignWordsFile = "foreign.sefl";
 		public const string MisspellingsFile = "misspellings.sefl";
-		public const string RedundenciesFile = "red.sefl";
+		public const string RedundanciesFile = "red.sefl";
 
 		/// <summary>
 		/// Text user files with the core SmartEdit data
 		/// </summary>
-		public const string IgPhrasessFile = "ignoredphrases.txt";
+		public const string IgPhrasesFile = "ignoredphrases.txt";
 		public const string IgWordsFile = "ignoredwords.txt";
-		public const string IgAdverbssFile = "ignoredadverbs.txt";
+		public const string IgAdverbsFile = "ignoredadverbs.txt";
 		public const string IgMisusedWordsFile = "ignoredmisusedwords.txt";
 		public const string IgClichesFile = "ignoredcliches.txt";
 		public const string IgRedundanciesFile = "ignoredredundancies.txt";
@@ -1440,7 +1440,7 @@ namespace SmartEdit
 			return pt;
 		}
 
-		public static void LauchAppToOpenFile(string fileName)
+		public static void LaunchAppToOpenFile(string fileName)
 		{
 			System.Diagnostics.Process prc = new System.Diagnostics.Process();
 			prc.StartInfo.FileName = fileName;

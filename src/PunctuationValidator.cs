@@ -156,7 +156,7 @@ namespace SmartEdit
                         ScanParagraphForValue(para, new string[] { "“", "”" }, DOC_PROPERTIES.CURLY_QUOTES);
                     }
 
-                    if (Settings.ScanStraighQuotes)
+                    if (Settings.ScanStraightQuotes)
                     {
                         ScanParagraphForValue(para, new string[] { "\"" }, DOC_PROPERTIES.STRAIGHT_QUOTES);
                     }

@@ -147,7 +147,7 @@ namespace SmartEdit
       this.gridView20.OptionsView.ShowVerticalLines = DevExpress.Utils.DefaultBoolean.True;
       this.gridView20.RowHeight = 20;
       this.gridView20.ScrollStyle = DevExpress.XtraGrid.Views.Grid.ScrollStyleFlags.LiveVertScroll;
-      this.gridView20.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.RedundanciesFocuesedRowChanged);
+      this.gridView20.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.RedundanciesFocusedRowChanged);
       this.gridView20.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GridKeyDown);
       // 
       // gridColumn14

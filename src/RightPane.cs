@@ -344,7 +344,7 @@ namespace SmartEdit
                 // Each grid is paired with one scanner list, and its focused-row handler looks up
                 // the selected item in that same list by data-source index. A grid's binding and
                 // its handler must therefore change together. For example, gridView20 pairs with
-                // RedundenciesCounter and gridView19 with ClicheCounter.
+                // RedundanciesCounter and gridView19 with ClicheCounter.
                 this.gridControl10.DataSource = this.DocScanner.WordCounterList.CSList;
                 // LayoutChanged makes the main view rebuild its layout for the newly assigned
                 // source. Every binding below is followed by the same call.
@@ -368,7 +368,7 @@ namespace SmartEdit
                 this.gridControl17.DataSource = this.DocScanner.AcronymsList.CSList;
                 this.gridControl17.MainView.LayoutChanged();
 
-                this.gridControl20.DataSource = this.DocScanner.RedundenciesCounter.CSList;
+                this.gridControl20.DataSource = this.DocScanner.RedundanciesCounter.CSList;
                 this.gridControl20.MainView.LayoutChanged();
 
                 this.gridControl19.DataSource = this.DocScanner.ClicheCounter.CSList;
@@ -736,13 +736,13 @@ namespace SmartEdit
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
-        private void RedundanciesFocuesedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        private void RedundanciesFocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             this.RedundanciesFocusedRowChanged();
         }
 
         /// <summary>
-        /// Pairs gridView20 with RedundenciesCounter, the list bound to gridControl20.
+        /// Pairs gridView20 with RedundanciesCounter, the list bound to gridControl20.
         /// </summary>
         private void RedundanciesFocusedRowChanged()
         {
@@ -754,7 +754,7 @@ namespace SmartEdit
                 }
 
                 int focusedIndex = this.gridView20.GetFocusedDataSourceRowIndex();
-                CountStruct cs = this.DocScanner.RedundenciesCounter.GetItem(focusedIndex);
+                CountStruct cs = this.DocScanner.RedundanciesCounter.GetItem(focusedIndex);
                 if (cs != null)
                 {
                     this.treeListRedundancies.DataSource = cs.ParagraphList;

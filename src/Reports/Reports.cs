@@ -40,7 +40,7 @@ namespace SmartEdit.Reports
             {
                 File.Close();
             }
-            GLS.LauchAppToOpenFile(FileName);
+            GLS.LaunchAppToOpenFile(FileName);
         }
 
         public virtual void SetupSection(string header, string[] columnHeaders)

@@ -36,7 +36,7 @@ namespace SmartEdit.Reports
             // Closing the document finishes the PDF and its stream; base.CloseFile is skipped
             // because no StreamWriter was opened.
             Document.Close();
-            GLS.LauchAppToOpenFile(FileName);
+            GLS.LaunchAppToOpenFile(FileName);
         }
 
         public override void SetupSection(string header, string[] columnHeaders)

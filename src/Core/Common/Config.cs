@@ -11,7 +11,7 @@ namespace Core.Common
     /// </summary>
     public static class Config
     {
-        public static AppType AppplicationType { get; set; }
+        public static AppType ApplicationType { get; set; }
 
         public static bool IncludeProse { get; set; } = true;
 
