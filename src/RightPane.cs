@@ -433,7 +433,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Words the focused row changed.
+        /// Handles a change of the focused row in the words grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -483,7 +483,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Phrases the focused row changed.
+        /// Handles a change of the focused row in the phrases grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -527,7 +527,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Monitoreds the focused row changed.
+        /// Handles a change of the focused row in the monitored words grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -568,7 +568,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Adverbs the focused row changed.
+        /// Handles a change of the focused row in the adverbs grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -609,7 +609,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Tagses the focused row changed.
+        /// Handles a change of the focused row in the dialogue tags grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -650,7 +650,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Nounses the focused row changed.
+        /// Handles a change of the focused row in the proper nouns grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -691,7 +691,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Acronymses the focused row changed.
+        /// Handles a change of the focused row in the acronyms grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -732,7 +732,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Redundancieses the focuesed row changed.
+        /// Handles a change of the focused row in the redundancies grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -773,7 +773,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Cliches the focused row changed.
+        /// Handles a change of the focused row in the clichés grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -814,7 +814,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Profanities the focused row changed.
+        /// Handles a change of the focused row in the profanity grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -855,7 +855,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Foreigns the focused row changed.
+        /// Handles a change of the focused row in the foreign words grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
@@ -896,7 +896,7 @@ namespace SmartEdit
         }
 
         /// <summary>
-        /// Misuseds the focused row changed.
+        /// Handles a change of the focused row in the misused words grid.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs"/> instance containing the event data.</param>
