@@ -125,7 +125,7 @@ namespace SmartEdit
 			}
 			else
 			{
-				// OS_FOLDERS.COMMON_APP
+				// OS_FOLDERS.APP_DATA
 				sDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SmartEdit for Word\\";
 			}
 			return sDir;
